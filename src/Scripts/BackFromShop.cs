@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class BackFromShop : MonoBehaviour 
+{
+	public void ReturnFromShop()
+	{
+	    Application.LoadLevel("MainGame");
+	}
+}
