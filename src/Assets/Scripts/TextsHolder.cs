@@ -1,5 +1,4 @@
 using UnityEngine;
-using GAF.Core;
 
 public partial class TextsHolder : MonoBehaviour 
 {

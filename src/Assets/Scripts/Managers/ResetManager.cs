@@ -220,7 +220,7 @@ public class ResetManager : MonoBehaviour
         {
             tw.Play(true);
         }
-        darkPanel.GetComponent<SetGlobalsNGUIOpened>().SetGlobalsNGUIOpenedFalse();
+        darkPanel.GetComponent<MenuButtonsNGUI>().SetGlobalsNGUIOpenedFalse();
     }
 
     public void ChangeToEngLang()

@@ -1,7 +1,6 @@
 using UnityEngine;
 
-public class TextsHolder : MonoBehaviour {
-	public delegate void ChangeLangAction();
+public partial class TextsHolder : MonoBehaviour {
 
 	public static string lvl3RequiredText = "Level 3 required";
 	public static string lvl4RequiredText = "Level 4 required";

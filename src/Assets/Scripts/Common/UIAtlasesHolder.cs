@@ -1,0 +1,28 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// UI atlases holder.
+/// Holds the sprites of the game by name: the UI icons, the room items and the smell/insects icons.
+/// </summary>
+public class UIAtlasesHolder : MonoBehaviour
+{
+	public class Atlas
+	{
+		private Dictionary<string, Sprite> sprites = new Dictionary<string, Sprite>();
+
+		public Sprite this[string spriteName]
+		{
+			get
+			{
+				if (!sprites.ContainsKey(spriteName))
+					sprites[spriteName] = new Sprite(spriteName); // the art isn't here: a blank sprite of that name
+				return sprites[spriteName];
+			}
+		}
+	}
+
+	public Atlas UIAtlas = new Atlas();
+	public Atlas roomItemsAtlas = new Atlas();
+	public Atlas smellInsectsAtlas = new Atlas();
+}
