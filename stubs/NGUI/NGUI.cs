@@ -250,30 +250,46 @@ public class TweenPosition : UITweener
     protected override void Apply(float f) { transform.localPosition = Vector3.Lerp(from, to, f); }
 }
 
-/// <summary>Plays the tweens of its target (or its own object) when told to, or when clicked.</summary>
+/// <summary>Plays the tweens of its target (or its own object) when told to, or when clicked; as set, it
+/// enables the target first and disables it when the tweens are done.</summary>
 public class UIPlayTween : MonoBehaviour
 {
+    public enum EnableCondition { DoNothing, EnableThenPlay, IgnoreDisabledState }
+    public enum DisableCondition { DisableAfterReverse = -1, DoNotDisable = 0, DisableAfterForward = 1 }
+
     public GameObject tweenTarget;
     public int tweenGroup;
     public bool includeChildren;
     public bool playOnClick;
+    public EnableCondition ifDisabledOnPlay = EnableCondition.DoNothing;
+    public DisableCondition disableWhenFinished = DisableCondition.DoNotDisable;
     public List<EventDelegate> onFinished = new List<EventDelegate>();
 
     public void Play(bool forward)
     {
         GameObject go = tweenTarget != null ? tweenTarget : gameObject;
+        if (!go.activeSelf)
+        {
+            if (ifDisabledOnPlay != EnableCondition.EnableThenPlay) return;
+            go.SetActive(true);
+        }
         UITweener[] tweens = includeChildren ? go.GetComponentsInChildren<UITweener>(true) : go.GetComponents<UITweener>();
         tweens = tweens.Where(t => t.tweenGroup == tweenGroup).ToArray();
-        if (!go.activeSelf) go.SetActive(true);
         int left = tweens.Length;
+        EventDelegate.Callback finished = () =>
+        {
+            if ((forward && disableWhenFinished == DisableCondition.DisableAfterForward) ||
+                (!forward && disableWhenFinished == DisableCondition.DisableAfterReverse)) go.SetActive(false);
+            EventDelegate.Execute(onFinished);
+        };
         foreach (UITweener t in tweens)
         {
             EventDelegate.Callback done = null;
-            done = () => { EventDelegate.Remove(t.onFinished, done); if (--left == 0) EventDelegate.Execute(onFinished); };
+            done = () => { EventDelegate.Remove(t.onFinished, done); if (--left == 0) finished(); };
             EventDelegate.Add(t.onFinished, done);
             t.Play(forward);
         }
-        if (tweens.Length == 0) EventDelegate.Execute(onFinished);
+        if (tweens.Length == 0) finished();
     }
 
     void OnClick() { if (playOnClick && enabled) Play(true); }

@@ -49,6 +49,10 @@ namespace UnityEngine
                 Uri.EscapeDataString(Convert.ToString(kv.Value, CultureInfo.InvariantCulture))));
         }
 
+        /// <summary>The host's part: the saved keys and their values, as the host's prefs command prints them.</summary>
+        public static IEnumerable<string> Keys() { return Store.Keys.ToList(); }
+        public static object Value(string key) { return Store.TryGetValue(key, out object v) ? v : null; }
+
         public static bool HasKey(string key) { return Store.ContainsKey(key); }
         public static void DeleteKey(string key) { Store.Remove(key); }
         public static void DeleteAll() { Store.Clear(); }

@@ -61,6 +61,7 @@ namespace UnityEngine
         internal readonly List<Component> components = new List<Component>();
         internal bool keptOnLoad;
         private bool _activeSelf = true;
+        private bool _activeInHierarchy = true;
         private readonly Transform _transform;
 
         public string tag = "Untagged";
@@ -80,9 +81,13 @@ namespace UnityEngine
         public Transform transform { get { return _transform; } }
         public GameObject gameObject { get { return this; } }
         public bool activeSelf { get { return _activeSelf; } }
-        public bool activeInHierarchy
+        public bool activeInHierarchy { get { return _activeInHierarchy; } }
+
+        /// <summary>Recomputes activeInHierarchy for this object and its children (after SetActive, SetParent, Destroy).</summary>
+        internal void RefreshActive()
         {
-            get { return _activeSelf && !destroyed && (_transform.parent == null || _transform.parent.gameObject.activeInHierarchy); }
+            _activeInHierarchy = _activeSelf && !destroyed && (_transform.parent == null || _transform.parent.gameObject._activeInHierarchy);
+            foreach (Transform child in _transform.children) child.gameObject.RefreshActive();
         }
         public bool CompareTag(string t) { return tag == t; }
 
@@ -92,6 +97,7 @@ namespace UnityEngine
             bool wasActive = activeInHierarchy;
             if (!value && wasActive) Player.Deactivate(this);
             _activeSelf = value;
+            RefreshActive();
             if (value && activeInHierarchy) Player.Activate(this);
         }
 
@@ -101,6 +107,7 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type);
             c.Attach(this);
             components.Add(c);
+            if (c is MonoBehaviour b) Player.Register(b);
             if (activeInHierarchy) Player.Awaken(c);
             return c;
         }
@@ -211,6 +218,7 @@ namespace UnityEngine
             if (_parent != null) _parent.children.Remove(this);
             _parent = p;
             if (p != null) p.children.Add(this);
+            gameObject.RefreshActive();
             if (worldPositionStays) position = world;
             if (!wasActive && gameObject.activeInHierarchy) Player.Activate(gameObject);
         }
@@ -270,6 +278,7 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal bool awoken, started;
+        internal Action<MonoBehaviour> fixedUpdate, update, lateUpdate;
 
         public static void print(object message) { Debug.Log(message); }
 

@@ -63,6 +63,8 @@ namespace UnityEngine
         private sealed class InvokeEntry { public MonoBehaviour owner; public string method; public float at; public float repeat; public bool cancelled; }
 
         private static readonly List<GameObject> objects = new List<GameObject>();
+        private static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
+        private static readonly Dictionary<string, Action<MonoBehaviour>> messages = new Dictionary<string, Action<MonoBehaviour>>();
         private static readonly List<Coroutine> coroutines = new List<Coroutine>();
         private static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
         private static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
@@ -80,13 +82,21 @@ namespace UnityEngine
         /// <summary>Drops every object and timer and restarts the clock (a fresh player for each test).</summary>
         public static void Reset()
         {
-            objects.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear();
+            objects.Clear(); behaviours.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear();
             pendingLoad = null; loading = false; ExceptionCount = 0; ActiveScene = null;
             Time.time = Time.deltaTime = Time.fixedTime = Time.unscaledTime = 0f;
             Time.frameCount = 0; Time.timeScale = 1f;
         }
 
         internal static void Register(GameObject go) { objects.Add(go); }
+
+        internal static void Register(MonoBehaviour b)
+        {
+            b.fixedUpdate = Message(b.GetType(), "FixedUpdate");
+            b.update = Message(b.GetType(), "Update");
+            b.lateUpdate = Message(b.GetType(), "LateUpdate");
+            behaviours.Add(b);
+        }
         internal static List<GameObject> Objects() { return objects; }
 
         // ---- messages ----
@@ -105,13 +115,30 @@ namespace UnityEngine
         public static bool Guard(Action action, string what)
         {
             try { action(); return true; }
-            catch (Exception e)
+            catch (Exception e) { Report(e, what); return false; }
+        }
+
+        private static void Report(Exception e, string what)
+        {
+            if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
+            ExceptionCount++;
+            Console.Error.WriteLine("Exception in " + what + ": " + e);
+        }
+
+        /// <summary>A compiled caller of a parameterless void message (FixedUpdate, Update, ...), or null if the type has none.</summary>
+        private static Action<MonoBehaviour> Message(Type type, string name)
+        {
+            string key = type.FullName + ":" + name;
+            if (messages.TryGetValue(key, out Action<MonoBehaviour> call)) return call;
+            MethodInfo m = Method(type, name);
+            if (m != null && m.ReturnType == typeof(void))
             {
-                if (e is TargetInvocationException && e.InnerException != null) e = e.InnerException;
-                ExceptionCount++;
-                Console.Error.WriteLine("Exception in " + what + ": " + e);
-                return false;
+                var p = System.Linq.Expressions.Expression.Parameter(typeof(MonoBehaviour));
+                call = System.Linq.Expressions.Expression.Lambda<Action<MonoBehaviour>>(
+                    System.Linq.Expressions.Expression.Call(System.Linq.Expressions.Expression.Convert(p, type), m), p).Compile();
             }
+            else if (m != null) call = b => Call(b, name);
+            return messages[key] = call;
         }
 
         internal static void Call(MonoBehaviour b, string name)
@@ -283,7 +310,9 @@ namespace UnityEngine
             }
             if (go.transform.parent != null) go.transform.parent.children.Remove(go.transform);
             go.destroyed = true;
+            go.RefreshActive();
             objects.Remove(go);
+            behaviours.RemoveAll(b => b.gameObject == go);
         }
 
         private static void DestroyNow(Component c)
@@ -297,6 +326,7 @@ namespace UnityEngine
             }
             c.gameObject.components.Remove(c);
             c.destroyed = true;
+            if (c is MonoBehaviour mb) behaviours.Remove(mb);
         }
 
         // ---- scenes ----
@@ -334,14 +364,26 @@ namespace UnityEngine
         // ---- the frame ----
         private static IEnumerable<MonoBehaviour> Live()
         {
-            return objects.ToList().SelectMany(go => go.components.OfType<MonoBehaviour>().ToList())
-                .Where(b => !b.IsDestroyed && b.awoken && b.isActiveAndEnabled);
+            return behaviours.ToArray().Where(b => !b.IsDestroyed && b.awoken && b.isActiveAndEnabled);
         }
 
         private static void Broadcast(string message)
         {
             foreach (MonoBehaviour b in Live().ToList())
                 if (!b.IsDestroyed && b.isActiveAndEnabled) Call(b, message);
+        }
+
+        /// <summary>Calls one of the per-frame messages on every live behaviour that has it, in creation order.</summary>
+        private static void RunPhase(int phase)
+        {
+            MonoBehaviour[] all = behaviours.ToArray();
+            foreach (MonoBehaviour b in all)
+            {
+                Action<MonoBehaviour> call = phase == 0 ? b.fixedUpdate : phase == 1 ? b.update : b.lateUpdate;
+                if (call == null || !b.awoken || !b.started || b.destroyed || !b.isActiveAndEnabled) continue;
+                try { call(b); }
+                catch (Exception e) { Report(e, b.GetType().Name + (phase == 0 ? ".FixedUpdate" : phase == 1 ? ".Update" : ".LateUpdate")); }
+            }
         }
 
         /// <summary>Runs one frame of fixedDeltaTime real seconds.</summary>
@@ -353,19 +395,19 @@ namespace UnityEngine
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
 
-            foreach (MonoBehaviour b in Live().Where(b => !b.started).ToList())
+            foreach (MonoBehaviour b in behaviours.Where(b => !b.started && b.awoken && !b.destroyed && b.isActiveAndEnabled).ToList())
                 if (!b.IsDestroyed && b.isActiveAndEnabled && !b.started) { b.started = true; Call(b, "Start"); }
 
             while (Time.timeScale > 0f && Time.fixedTime + Time.fixedDeltaTime <= Time.time + 1e-5f)
             {
                 Time.fixedTime += Time.fixedDeltaTime;
-                Broadcast("FixedUpdate");
+                RunPhase(0);
                 RunCoroutines("fixed");
             }
-            Broadcast("Update");
+            RunPhase(1);
             RunInvokes();
             RunCoroutines("update");
-            Broadcast("LateUpdate");
+            RunPhase(2);
             RunCoroutines("end");
             RunDestroys();
 

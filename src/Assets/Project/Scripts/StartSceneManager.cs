@@ -36,7 +36,7 @@ public class StartSceneManager : MonoBehaviour
 				int sourDieselAmount = (int)(allStashAmount / 2f);
 				int skunkAmount = allStashAmount - sourDieselAmount;
 				PlayerPrefs.SetInt ("Sour Diesel", sourDieselAmount);
-				PlayerPrefs.SetInt ("Skunk", skunkAmount);
+				PlayerPrefs.SetInt ("Lemon Skunk", skunkAmount);
 			}
 			else if( maxPotLvl >= 4 && maxPotLvl < 6 ){
 				int allStashAmount = PlayerPrefs.GetInt("Stash");
@@ -44,7 +44,7 @@ public class StartSceneManager : MonoBehaviour
 				int skunkAmount = sourDieselAmount;
 				int bubbleGumAmount = allStashAmount - sourDieselAmount - skunkAmount;
 				PlayerPrefs.SetInt ("Sour Diesel", sourDieselAmount);
-				PlayerPrefs.SetInt ("Skunk", skunkAmount);
+				PlayerPrefs.SetInt ("Lemon Skunk", skunkAmount);
 				PlayerPrefs.SetInt ("Bubble Gum", bubbleGumAmount);
 			}
 			else if( maxPotLvl >= 6 && maxPotLvl < 10 ){
@@ -54,9 +54,9 @@ public class StartSceneManager : MonoBehaviour
 				int bubbleGumAmount = sourDieselAmount;
 				int sensiAmount = allStashAmount - sourDieselAmount - skunkAmount - bubbleGumAmount;
 				PlayerPrefs.SetInt ("Sour Diesel", sourDieselAmount);
-				PlayerPrefs.SetInt ("Skunk", skunkAmount);
+				PlayerPrefs.SetInt ("Lemon Skunk", skunkAmount);
 				PlayerPrefs.SetInt ("Bubble Gum", bubbleGumAmount);
-				PlayerPrefs.SetInt ("Sensi", sensiAmount);
+				PlayerPrefs.SetInt ("Sensi Star", sensiAmount);
 			}
 			else if( maxPotLvl >= 10 ){
 				int allStashAmount = PlayerPrefs.GetInt("Stash");
@@ -66,9 +66,9 @@ public class StartSceneManager : MonoBehaviour
 				int sensiAmount = sourDieselAmount;
 				int purpleHazeAmount = allStashAmount - sourDieselAmount - skunkAmount - bubbleGumAmount - sensiAmount;
 				PlayerPrefs.SetInt ("Sour Diesel", sourDieselAmount);
-				PlayerPrefs.SetInt ("Skunk", skunkAmount);
+				PlayerPrefs.SetInt ("Lemon Skunk", skunkAmount);
 				PlayerPrefs.SetInt ("Bubble Gum", bubbleGumAmount);
-				PlayerPrefs.SetInt ("Sensi", sensiAmount);
+				PlayerPrefs.SetInt ("Sensi Star", sensiAmount);
 				PlayerPrefs.SetInt ("Purple Haze", purpleHazeAmount);
 			}
 			PlayerPrefs.DeleteKey("Stash");
