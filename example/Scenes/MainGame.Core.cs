@@ -9,7 +9,6 @@ public static partial class MainGame
     {
         GameObject camera = Root("Main Camera", typeof(Camera), typeof(SmoothFollow2D), typeof(Pan), typeof(AudioSource));
         camera.tag = "MainCamera";
-        Manager<RemoteValuesHolder>("RemoteValuesHolder");
         Manager<TextsHolder>("TextsHolder");
         Manager<StartSceneManager>("StartSceneManager");
         Manager<UIAtlasesHolder>("UIAtlasesHolder");
@@ -38,7 +37,6 @@ public static partial class MainGame
         Manager<Review>("Review");
         Manager<UnityAds>("UnityAds");
         Manager<ResetManager>("ResetManager");
-        Root("RecordManager", typeof(RecordManager), typeof(AudioSource));
         Manager<LeaderBoardController>("LeaderBoardController");
         Manager<MyIAPManager>("IAPManager");
         Manager<IapPriceManager>("IapPriceManager");
@@ -64,6 +62,8 @@ public static partial class MainGame
         Scene.Set(loading, "ImageFull", Scene.Make("ImageFull", loadingScreen, true, typeof(UnityEngine.UI.Image)));
         Scene.Set(loading, "sceneGO", Root("Room"));
         Named("Room").SetActive(false);
+        // The record deck on the table (RecordManager: tapped, it offers the records), shown once bought.
+        Part("RecordDecks", Named("Room"), false, typeof(RecordManager), typeof(AudioSource), typeof(BoxCollider));
 
         BuildHud();
     }

@@ -53,5 +53,6 @@ public static partial class MainGame
         BuildSettings();
         BuildTutorial();
         Scene.AutoWire(roots);
+        GiveLabelsTheirFont();
     }
 }

@@ -151,7 +151,7 @@ public class ResetManager : MonoBehaviour
         Globals.NGUIOpened = false;
         for(int i = 0; i < 5; i++)
         {
-            PlayerPrefs.DeleteKey("Pots" + i.ToString() + "Type");
+            PlayerPrefs.DeleteKey("Pots" + (i+1).ToString() + "Type");
             PlayerPrefs.DeleteKey("LampLvl_" + i.ToString());
         }
         PlayerPrefs.DeleteKey("VentilationLvl");
