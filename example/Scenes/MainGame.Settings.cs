@@ -178,7 +178,8 @@ public static partial class MainGame
         Scene.Set(records, "newShopScene", FieldObject(One<ChoosePanel>(), "newShopSceneGO"));
         Scene.Set(records, "newsPaperPanel", FieldObject(One<NewspaperController>(), "newspaperPanel"));
 
-        GameObject tv = Part("TvSet", Named("Room"), false, typeof(TvClick), typeof(AudioSource), typeof(BoxCollider), typeof(Repair));
+        GameObject tv = Named("TvSet");
+        foreach (Type t in new[] { typeof(TvClick), typeof(AudioSource), typeof(BoxCollider), typeof(Repair) }) tv.AddComponent(t);
         tv.GetComponent<AudioSource>().clip = new AudioClip { name = "TvSound" };
         records.TV = Scene.Make("Screen", tv);
         tv.GetComponent<Repair>().video = records.TV;
@@ -191,13 +192,6 @@ public static partial class MainGame
         Scene.Set(records, "setOnOffBtnText", ButtonLabel(MenuButton(controls, "OnOffButton", records.TVOnOff).gameObject));
         MenuButton(controls, "CloseTvControlsButton", records.CloseTvControlsPanel);
         One<InfoClickManager>().tv = tv;
-
-        TableManager table = One<TableManager>();
-        table.RecordDecks = deck;
-        Scene.Set(table, "tvSet_GO", tv);
-        RoomPanelManager room = One<RoomPanelManager>();
-        room.recordDeck_GO = deck;
-        room.tvSet_GO = tv;
     }
 
     /// <summary>Every label gets the font the inspector gives it, the bitmap KOMIKAX, unless it has its own.</summary>

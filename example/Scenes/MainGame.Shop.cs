@@ -127,7 +127,7 @@ public static partial class MainGame
         foreach (UIButton record in new[] { room.Record1BuyButton, room.Record2BuyButton, room.Record3BuyButton }) record.isEnabled = false;
         room.Shop = shop;
         Scene.Set(room, "shopScrollPanel", scrollPanels);
-        room.recordDeck_GO = Part("RecordDecks", Named("Room"), false);
+        room.recordDeck_GO = Named("RecordDecks");
         room.tvSet_GO = Part("TvSet", Named("Room"), false);
         TableManager table = One<TableManager>();
         table.RecordDecks = room.recordDeck_GO;

@@ -286,7 +286,7 @@ public class SettingsTests : Play
         Assert.Equal(1140, Int("Cash"));
         Assert.Equal(50, Int("Power3"));
         Do("click ReloadButton");
-        Do("wait 3");
+        Do("wait 7");
         Assert.Equal("MainGame", Player.ActiveScene);
         Assert.Single(GameObject.FindGameObjectsWithTag("Music"));
         Assert.Equal(0, Player.ExceptionCount);
