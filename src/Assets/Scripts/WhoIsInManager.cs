@@ -446,7 +446,7 @@ public class WhoIsInManager : MonoBehaviour
         if (!Globals.cops && !Globals.gangster)
         {
             float random = UnityEngine.Random.Range(0, 31);
-            int AveragePrice = Mathf.CeilToInt(CashOffered + (CashOffered / 100) * random);
+            int AveragePrice = Mathf.CeilToInt(CashOffered + (CashOffered / 100f) * random);
 
             if (thePrice.price > AveragePrice)
             {
