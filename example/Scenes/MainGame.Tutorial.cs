@@ -11,6 +11,7 @@ public static partial class MainGame
         GameObject panel = Part("TutorPanel", tutorial.gameObject, false);
         Scene.Set(tutorial, "tutorPanel_GO", panel);
         Scene.Set(tutorial, "mainCam", Named("Main Camera"));
+        Scene.Set(tutorial, "rastaman_GO", Scene.Make("Rastaman", panel, false, typeof(TweenPosition)));
         UIButton next = MenuButton(panel, "NextButton", null);
         Scene.Add<TweenAlpha>(next.gameObject);
         Scene.Set(tutorial, "nextBtn", next);

@@ -61,6 +61,7 @@ public class ElectricShieldManager : MonoBehaviour
         }
         SetElShieldImage(GetElShieldIntType());
     }
+    void FixedUpdate() { Init(); }
     void Init()
     {
         if (!isInited)

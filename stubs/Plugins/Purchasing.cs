@@ -1,6 +1,7 @@
 // Stand-in for the Unity IAP plug-in (UnityEngine.Purchasing): the store initializes with the products the
 // game configures, and answers every purchase unpaid (OnPurchaseFailed); restoring finds nothing. Only a
 // test's own call to UnityPurchasing.PayNextPurchase() makes the next purchase go through to ProcessPurchase.
+// The codeless IAPButton (on the equipment menus' buy buttons) is answered the same way.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -99,6 +100,9 @@ namespace UnityEngine.Purchasing
         /// <summary>For a test only: the next purchase is paid.</summary>
         public static void PayNextPurchase() { payNext = true; }
 
+        /// <summary>Whether the purchase now asked for is paid (only after a test's PayNextPurchase).</summary>
+        internal static bool TakePayment() { bool paid = payNext; payNext = false; return paid; }
+
         public static void Initialize(IStoreListener listener, ConfigurationBuilder builder)
         {
             Store store = new Store(listener, builder.products.Select(d => new Product { definition = d, metadata = new ProductMetadata { localizedTitle = d.id } }).ToArray());
@@ -123,6 +127,22 @@ namespace UnityEngine.Purchasing
 
             public T GetExtension<T>() where T : IStoreExtension { return (T)(object)this; }
             public void RestoreTransactions(Action<bool> callback) { callback(true); }
+        }
+    }
+
+    /// <summary>
+    /// Unity IAP's codeless IAP button, as a scene puts it on a buy button: PurchaseProduct asks the store for its
+    /// product, which answers unpaid unless a test paid; only a paid purchase runs onPurchaseComplete.
+    /// </summary>
+    public class IAPButton : MonoBehaviour
+    {
+        public string productId;
+        public event Action<Product> onPurchaseComplete;
+
+        public void PurchaseProduct()
+        {
+            if (!UnityPurchasing.TakePayment()) return;
+            onPurchaseComplete?.Invoke(new Product { definition = new ProductDefinition { id = productId, type = ProductType.NonConsumable }, metadata = new ProductMetadata(), hasReceipt = true });
         }
     }
 }

@@ -51,6 +51,7 @@ public class ConditionerManager : MonoBehaviour
         SetConditionerImage(GetCondIntType());   
 	}
 
+    void FixedUpdate() { Init(); }
     void Init()
     {
         if (!isInited)

@@ -176,7 +176,7 @@ public class RepairManager : MonoBehaviour {
         {
             if (pomp_work[i] == 1000)
             {
-                infoClickManager.pompsManager.pompsGOArr[i].GetComponent<RoomItemsClicks>().NeedRepair("Pomp" + i.ToString());
+                infoClickManager.pompsManager.pompsGOArr[i].GetComponent<RoomItemsClicks>().NeedRepair("Pompe" + i.ToString());
             }
         }
         if (vent_work == 1000)
@@ -352,7 +352,7 @@ public class RepairManager : MonoBehaviour {
                     pomp_work[i] = 1000;
                     if (Random.Range(0, 101) >= 95)
                     {
-                        infoClickManager.pompsManager.pompsGOArr[i].GetComponent<RoomItemsClicks>().NeedRepair("Pomp"+i.ToString());
+                        infoClickManager.pompsManager.pompsGOArr[i].GetComponent<RoomItemsClicks>().NeedRepair("Pompe"+i.ToString());
                     }
                     else
                     {
