@@ -13,8 +13,6 @@ public class EquipmentTests : Play
         {
             PlayerPrefs.SetInt("FirstPlay", 1);
             PlayerPrefs.SetInt("TutorComplete", 1);
-            PlayerPrefs.SetInt("TutorBrokeItemComplete", 1);
-            PlayerPrefs.SetInt("TutorSmellComplete", 1);
             PlayerPrefs.SetInt("WhichPerson", 10);
             PlayerPrefs.SetInt("Pots1Type", 1);
             PlayerPrefs.SetInt("LampLvl_0", 0);
@@ -323,6 +321,8 @@ public class EquipmentTests : Play
             PlayerPrefs.SetFloat(workKey, 1000f);
         });
         Assert.True(Obj(item + "/Broken").activeSelf);
+        Assert.Equal(TextsHolder.tutorialTextStep33, Text("TutorialController/tutorTextLbl"));
+        Do("click NextButton");
         Do("tap " + item);
         Do("wait 0.1");
         Assert.Equal("clicked " + tier + "/RepairButton", Do("click " + tier + "/RepairButton"));
