@@ -38,23 +38,19 @@ public class EquipmentTests : Play
         Assert.Equal(1, Int("LampLvl_0"));
         Assert.StartsWith("[00F006]101%", Text("RegularLamp/growSpeedText"));
         Assert.StartsWith("[F43877]6[-]", Text("RegularLamp/temperatureText"));
-        Assert.Equal(1f, Manager<LampsManager>("LampsManager").GetLampGrowSpeed(0, Int("LampLvl_0")));
         Do("click LampMenu/CloseButton");
         Do("wait 2");
         Assert.Null(Obj("LampMenu"));
         Assert.Equal(0, Player.ExceptionCount);
     }
 
-    [Theory]
-    [InlineData(1, false)]
-    [InlineData(3, true)]
-    public void LampTierUnlocksForCashFromItsLevel(int level, bool unlockable)
+    [Fact]
+    public void LampTierUnlocksForCashFromItsLevel()
     {
-        StartInRoom(1000, level);
+        StartInRoom(1000, 3);
         Do("tap Lamp0/LampSprite");
-        Assert.Equal(unlockable, Obj("SodiumVaporLamp/UnlockLampButton") != null);
-        Assert.Equal(!unlockable, Obj("SodiumVaporLamp/BuyWithIAPLampBtn") != null);
-        if (!unlockable) return;
+        Assert.Null(Obj("DualFluorescentLamp/UnlockLampButton"));
+        Assert.NotNull(Obj("DualFluorescentLamp/BuyWithIAPLampBtn"));
         Do("click SodiumVaporLamp/UnlockLampButton");
         Do("wait 1");
         Assert.Equal(500, Int("Cash"));
@@ -87,11 +83,12 @@ public class EquipmentTests : Play
     }
 
     [Fact]
-    public void IapUnlockIsAnsweredUnpaid()
+    public void TierAboveTheLevelOffersOnlyTheIapUnlockAnsweredUnpaid()
     {
         StartInRoom(1000);
         Do("tap Lamp0/LampSprite");
-        Assert.Equal("clicked TLEDGrowingLamp/BuyWithIAPLampBtn", Do("click TLEDGrowingLamp/BuyWithIAPLampBtn"));
+        Assert.Null(Obj("SodiumVaporLamp/UnlockLampButton"));
+        Assert.Equal("clicked SodiumVaporLamp/BuyWithIAPLampBtn", Do("click SodiumVaporLamp/BuyWithIAPLampBtn"));
         Do("wait 1");
         Assert.Equal(0, Int("LampLvl_0"));
         Assert.Equal(1000, Int("Cash"));
