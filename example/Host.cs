@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
@@ -48,7 +49,7 @@ public static class Host
                     return "wait needs a number of seconds";
                 Wait(seconds);
                 return "waited " + arg + " s";
-            case "prefs": return Prefs(arg.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+            case "prefs": return Prefs(Regex.Matches(arg, "\"[^\"]*\"|\\S+").Select(m => m.Value.Trim('"')).ToArray()); // "Sour Diesel"
             case "show": return Show(arg);
             case "quit": return null;
             default: return "unknown command: " + words[0];
