@@ -100,13 +100,14 @@ public static class Host
         return "clicked " + name + Errors(before);
     }
 
-    /// <summary>A player's tap on a world object: OnMouseDown, OnMouseUp, OnMouseUpAsButton.</summary>
+    /// <summary>A player's tap on a world object: OnMouseDown, OnMouseUp, OnMouseUpAsButton, and the OnClick that NGUI's
+    /// camera sends a tapped collider.</summary>
     public static string Tap(string name)
     {
         GameObject go = Find(name, out string problem);
         if (go == null) return problem;
         int before = Player.ExceptionCount;
-        foreach (string message in new[] { "OnMouseDown", "OnMouseUp", "OnMouseUpAsButton" })
+        foreach (string message in new[] { "OnMouseDown", "OnMouseUp", "OnMouseUpAsButton", "OnClick" })
             if (go.activeInHierarchy) go.SendMessage(message, null, SendMessageOptions.DontRequireReceiver);
         Player.Frame();
         return "tapped " + name + Errors(before);

@@ -10,6 +10,7 @@ public static partial class MainGame
         GameObject camera = Root("Main Camera", typeof(Camera), typeof(SmoothFollow2D), typeof(Pan), typeof(AudioSource));
         camera.tag = "MainCamera";
         Manager<TextsHolder>("TextsHolder");
+        Manager<TutorialController>("TutorialController"); // its Init (first FixedUpdate) before the guides' callers
         Manager<StartSceneManager>("StartSceneManager");
         Manager<UIAtlasesHolder>("UIAtlasesHolder");
         Manager<ScreenMessageCtrl>("ScreenMessages");
@@ -52,7 +53,6 @@ public static partial class MainGame
         Manager<PhoneDialogs>("PhoneDialogs");
         Manager<ShowDailyRewardPopup>("ShowDailyRewardPopup");
         Manager<CheckConnection>("CheckConnection");
-        Manager<TutorialController>("TutorialController");
 
         // The loading overlay over the room: the room (sceneGO) shows once it has counted to 100%.
         Loading loading = Manager<Loading>("Loading");

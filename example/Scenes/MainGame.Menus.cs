@@ -63,8 +63,13 @@ public static partial class MainGame
         Scene.Set(manager, item + "MenuUIGrid", grid);
         if (Scene.Has(manager, item + "MenuScrView")) Scene.Set(manager, item + "MenuScrView", scroll.GetComponent<UIScrollView>());
         if (Scene.Has(manager, "lowEnergyGO")) Scene.Set(manager, "lowEnergyGO", Scene.Make("LowEnergy", menu, false));
+        // Its close button is a MenuButtonsNGUI (closePot.. / CloseLampMenu .. CloseElShieldMenu, by the menu's kind).
         UIButton close = MenuButton(menu, "CloseButton", null);
-        close.onClick.Add(new EventDelegate(elements, "CloseMenu"));
+        MenuButtonsNGUI menuButtons = Scene.Add<MenuButtonsNGUI>(close.gameObject);
+        Scene.Set(menuButtons, "menuItemsElmntsGO", menu);
+        string closeMethod = typeof(T) == typeof(LampsMenuItemsElmnts) ? "CloseLampMenu" : typeof(T) == typeof(PompsMenuItemsElmnts) ? "ClosePompMenu"
+            : typeof(T) == typeof(CondMenuItemsElmnts) ? "CloseCondMenu" : typeof(T) == typeof(VentMenuItemsElmnts) ? "CloseVentMenu" : "CloseElShieldMenu";
+        close.onClick.Add(new EventDelegate(menuButtons, closeMethod));
         if (Scene.Has(manager, "closeMenuBtn")) Scene.Set(manager, "closeMenuBtn", close);
         return elements;
     }

@@ -26,7 +26,7 @@ public static partial class MainGame
         seedsOrWaterButton.onClick.AddListener(seedsUI.OpenSeedsButtons);
         GameObject seedsOrWater = seedsOrWaterButton.gameObject;
         Scene.Add<Image>(seedsOrWater);
-        Scene.Make("Badge", seedsOrWater, false);
+        Scene.Make("Badge", seedsOrWater, false, typeof(Text));
         Text waterAmount = Scene.Child<Text>(seedsOrWater, "Text");
         UguiIconButton(potPanel, "Power", () => buttons.PotPanelChoise(1));
         UguiIconButton(potPanel, "Chemicals", () => buttons.PotPanelChoise(2));

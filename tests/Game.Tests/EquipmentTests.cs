@@ -6,7 +6,8 @@ using Xunit;
 
 public class EquipmentTests : Play
 {
-    /// <summary>A returning player with pot 1 and its lamp, the cash and level given, in the room once it has loaded.</summary>
+    /// <summary>A returning player (past the smell and broken-item guides) with pot 1 and its lamp, the cash and level
+    /// given, in the room once it has loaded.</summary>
     private void StartInRoom(int cash, int level = 1, Action saved = null)
     {
         Start(() =>
@@ -18,6 +19,8 @@ public class EquipmentTests : Play
             PlayerPrefs.SetInt("LampLvl_0", 0);
             PlayerPrefs.SetInt("Cash", cash);
             PlayerPrefs.SetInt("Level", level);
+            PlayerPrefs.SetInt("TutorSmellComplete", 1);
+            PlayerPrefs.SetInt("TutorBrokeItemComplete", 1);
             saved?.Invoke();
         });
         Do("wait 4");
@@ -316,9 +319,10 @@ public class EquipmentTests : Play
             PlayerPrefs.SetInt("ConditionerLvl", 1);
             PlayerPrefs.SetInt("VentilationLvl", 1);
             PlayerPrefs.SetFloat(workKey, 1000f);
+            PlayerPrefs.DeleteKey("TutorBrokeItemComplete");
         });
         Assert.True(Obj(item + "/Broken").activeSelf);
-        Assert.Equal(TextsHolder.tutorialTextStep33, Text("TutorialController/tutorTextLbl"));
+        Assert.Equal(TextsHolder.tutorialTextStep33, Text("TutorBubble/TutorText"));
         Do("click NextButton");
         Do("tap " + item);
         Do("wait 0.1");
