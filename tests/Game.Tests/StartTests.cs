@@ -8,6 +8,17 @@ public class StartTests : Play
     public void LoaderCountsUpAndLoadsTheGame()
     {
         Start();
+        Player.LoadScene(LoaderScene.Name);
+        UILabel label = Obj("LoadingPercentLabel").GetComponent<UILabel>();
+        int last = 0;
+        while (Player.ActiveScene == LoaderScene.Name)
+        {
+            int percent = label.text == "" ? 0 : int.Parse(label.text.Replace("Loading ", "").TrimEnd('%'));
+            Assert.True(percent >= last, label.text + " after " + last + "%");
+            last = percent;
+            Do("wait 0.1");
+        }
+        Assert.Equal(100, last);
         Assert.Equal("MainGame", Player.ActiveScene);
         Assert.Equal(0, Player.ExceptionCount);
         Do("wait 3");
