@@ -109,7 +109,7 @@ public static partial class MainGame
             potInfo.PotName = "PotNumber" + n;
             potInfo.Snippers = Scene.Make("Snippers", pot, false);
             // The pot body opens the pot's menu (upgrade, repair), as its empty place does.
-            potSprites[i] = Scene.Make("PotSprite", pot, false, typeof(SpriteRenderer), typeof(PotPlacesScript), typeof(BoxCollider));
+            potSprites[i] = Scene.Make("PotSprite", pot, true, typeof(SpriteRenderer), typeof(PotPlacesScript), typeof(BoxCollider));
             Scene.Set(potSprites[i].GetComponent<PotPlacesScript>(), "potPlaceNum", n);
             potSprites[i].GetComponent<SpriteRenderer>().sprite = new Sprite("PotPlastic");
             potInfo.weedImage = Scene.Child<SpriteRenderer>(pot, "WeedImage", false);

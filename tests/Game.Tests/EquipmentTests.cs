@@ -333,4 +333,19 @@ public class EquipmentTests : Play
         Assert.Null(Obj(item + "/Broken"));
         Assert.Equal(0, Player.ExceptionCount);
     }
+
+    [Fact]
+    public void BrokenPotIsRepairedFromItsMenu()
+    {
+        StartInRoom(500, 1, () => PlayerPrefs.SetFloat("ItemPot1", 1000f));
+        Assert.True(Obj("Pots1/BrokenPot").activeSelf);
+        Do("tap Pots1");
+        Do("click PotPanel/Background");
+        Do("tap Pots1/PotSprite");
+        Assert.Equal("clicked PlasticPot/RepairButton", Do("click PlasticPot/RepairButton"));
+        Assert.True(Int("Cash") < 500);
+        Assert.Equal(0f, PlayerPrefs.GetFloat("ItemPot1"));
+        Assert.Null(Obj("Pots1/BrokenPot"));
+        Assert.Equal(0, Player.ExceptionCount);
+    }
 }
