@@ -128,8 +128,8 @@ public static class Host
     /// <summary>Whether the object is active, and its label text or sprite name.</summary>
     public static string Show(string name)
     {
-        GameObject go = ((GameObject[])Resources.FindObjectsOfTypeAll(typeof(GameObject))).FirstOrDefault(g => ("/" + Path(g)).EndsWith("/" + name) && g.activeInHierarchy)
-            ?? ((GameObject[])Resources.FindObjectsOfTypeAll(typeof(GameObject))).FirstOrDefault(g => ("/" + Path(g)).EndsWith("/" + name));
+        GameObject[] named = ((GameObject[])Resources.FindObjectsOfTypeAll(typeof(GameObject))).Where(g => ("/" + Path(g)).EndsWith("/" + name)).ToArray();
+        GameObject go = named.FirstOrDefault(g => g.activeInHierarchy) ?? named.FirstOrDefault();
         if (go == null) return "no object named " + name;
         string state = name + (go.activeInHierarchy ? " is active" : " is inactive");
         UILabel label = go.GetComponent<UILabel>();
