@@ -19,7 +19,7 @@ public static class Host
         .Where(f => !f.IsInitOnly && !f.IsLiteral)
         .Select(f => new KeyValuePair<FieldInfo, object>(f, f.GetValue(null))).ToList();
 
-    /// <summary>A fresh player on this preferences file: the loader scene runs until "MainGame" has started.</summary>
+    /// <summary>A fresh player on this preferences file: the loader scene runs until "MainGame" and every active behaviour has started.</summary>
     public static void Start(string prefsFile)
     {
         foreach (var s in statics) s.Key.SetValue(null, s.Value);
@@ -31,7 +31,7 @@ public static class Host
         SceneManager.Register(MainGame.Name, MainGame.Build);
         Player.LoadScene(LoaderScene.Name);
         for (int i = 0; i < 5000 && Player.ActiveScene != MainGame.Name; i++) Player.Frame();
-        Player.Frame();
+        do Player.Frame(); while (!Player.AllStarted);
     }
 
     /// <summary>Runs one typed command; null means quit.</summary>

@@ -9,6 +9,7 @@ public static partial class MainGame
     {
         GameObject camera = Root("Main Camera", typeof(Camera), typeof(SmoothFollow2D), typeof(Pan), typeof(AudioSource));
         camera.tag = "MainCamera";
+        camera.GetComponent<SmoothFollow2D>().thisTransform = camera.transform; // the camera slides itself
         Manager<TextsHolder>("TextsHolder");
         Manager<TutorialController>("TutorialController"); // its Init (first FixedUpdate) before the guides' callers
         Manager<StartSceneManager>("StartSceneManager");
@@ -29,7 +30,6 @@ public static partial class MainGame
         Manager<TemperatureManager>("TemperatureManager");
         Manager<SmellManager>("SmellManager");
         Manager<ElectricShieldManager>("ElectricShieldManager");
-        Manager<SpiderManager>("SpiderManager");
         Manager<StashManager>("StashManager");
         Manager<ReputationController>("ReputationController");
         Manager<CongratulationText>("Congratulations");

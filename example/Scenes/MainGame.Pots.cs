@@ -53,8 +53,7 @@ public static partial class MainGame
         roots.Add(chemicalPanel);
         UguiIconButton(chemicalPanel, "Back", buttons.Back);
         GameObject[] smellKills = Enumerable.Range(1, 3).Select(k => UguiIconButton(chemicalPanel, "KillSmell" + k, () => buttons.KillSmell(k))).ToArray();
-        SpiderManager spiders = One<SpiderManager>();
-        GameObject insectKiller = UguiIconButton(chemicalPanel, "InsectKiller", spiders.DisableInsectsInPot);
+        GameObject insectKiller = UguiIconButton(chemicalPanel, "InsectKiller", null);
 
         // The counts on the panels.
         AmountsManager amounts = One<AmountsManager>();
@@ -145,6 +144,9 @@ public static partial class MainGame
         info.potsGOArray = pots;
         info.potsPlacesGOArr = places;
         info.potsSpritesGOArr = potSprites;
+        // The spiders' manager after the pots, so that the pots' Start reads a saved infestation before its own Start.
+        SpiderManager spiders = Manager<SpiderManager>("SpiderManager");
+        insectKiller.GetComponent<Button>().onClick.AddListener(spiders.DisableInsectsInPot);
         Scene.Set(spiders, "pots", pots.Select(p => p.GetComponent<PotInfo>()).ToArray());
         Scene.Set(spiders, "mainCamera", camera);
         Scene.Set(spiders, "insectIconOnTop", MenuButton(spiders.gameObject, "InsectIconOnTop", spiders.GoToNearesInsectedPot, false).gameObject);

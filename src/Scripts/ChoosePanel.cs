@@ -90,6 +90,7 @@ public class ChoosePanel : MonoBehaviour
         NGUITools.SetActive(activeShopPanelsSpritesArr[activeElmntNum].gameObject, true);
         NGUITools.SetActive(inactiveShopPanelsSpritesArr[activeElmntNum].gameObject, false);
         NGUITools.SetActive(shopPanelsArr[activeElmntNum], true);
+        PanelNameText.ActivePanel = shopPanelsArr[activeElmntNum];
     }
 
     public void SelectWaterPanel()

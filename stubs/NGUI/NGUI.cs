@@ -297,9 +297,13 @@ public class UIPlayTween : MonoBehaviour
 
 public static class NGUITools
 {
+    /// <summary>Switches the object on or off; switched on, a block whose children are all off gets them all on too.</summary>
     public static void SetActive(GameObject go, bool state)
     {
-        if (go) go.SetActive(state);
+        if (!go) return;
+        if (state && go.transform.childCount > 0 && Enumerable.Range(0, go.transform.childCount).All(i => !go.transform.GetChild(i).gameObject.activeSelf))
+            for (int i = 0; i < go.transform.childCount; i++) go.transform.GetChild(i).gameObject.SetActive(true);
+        go.SetActive(state);
     }
 
     /// <summary>Calls funcName on every T in the object and its children (inactive ones too).</summary>

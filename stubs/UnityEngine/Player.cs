@@ -77,6 +77,9 @@ namespace UnityEngine
         public static int ExceptionCount { get; private set; }
         public static string ActiveScene { get; private set; }
 
+        /// <summary>Whether every active behaviour has had its Start.</summary>
+        public static bool AllStarted { get { return !behaviours.Any(b => !b.started && b.awoken && !b.destroyed && b.isActiveAndEnabled); } }
+
         public static void RegisterScene(string name, Action build) { scenes[name] = build; }
 
         /// <summary>Drops every object and timer and restarts the clock (a fresh player for each test).</summary>
@@ -395,8 +398,9 @@ namespace UnityEngine
             Time.deltaTime = dt * Time.timeScale;
             Time.time += Time.deltaTime;
 
-            foreach (MonoBehaviour b in behaviours.Where(b => !b.started && b.awoken && !b.destroyed && b.isActiveAndEnabled).ToList())
-                if (!b.IsDestroyed && b.isActiveAndEnabled && !b.started) { b.started = true; Call(b, "Start"); }
+            // In creation order; a behaviour switched on by an earlier one's Start starts in the same pass.
+            foreach (MonoBehaviour b in behaviours.ToArray())
+                if (!b.started && b.awoken && !b.IsDestroyed && b.isActiveAndEnabled) { b.started = true; Call(b, "Start"); }
 
             while (Time.timeScale > 0f && Time.fixedTime + Time.fixedDeltaTime <= Time.time + 1e-5f)
             {

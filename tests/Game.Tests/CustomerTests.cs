@@ -180,6 +180,22 @@ public class CustomerTests : Play
         Assert.Equal(0, Player.ExceptionCount);
     }
 
+    [Fact]
+    public void DeathKnocksWithItsOwnYesButton()
+    {
+        StartReturning(() => PlayerPrefs.SetInt("ReputPeoplePerson12", 0));
+        for (int knock = 0; knock < 30; knock++)
+        {
+            Do("wait 25");
+            bool death = Obj("ImageAtDoor").GetComponent<SpriteRenderer>().sprite.name == "death";
+            Assert.Equal(death, Shown("LetInDeathButton"));
+            Assert.Equal(!death, Shown("LetInButton"));
+            if (death) return;
+            Do("click GetLostButton");
+        }
+        Assert.Fail("Death never knocked");
+    }
+
     [Theory]
     [InlineData("RefuseButton", 100, 14)]   // sent away: reputation -1
     [InlineData("NoWeedButton", 3, 15)]     // too little stash: only the no-weed button, no reputation lost

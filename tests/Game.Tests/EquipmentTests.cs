@@ -339,8 +339,6 @@ public class EquipmentTests : Play
     {
         StartInRoom(500, 1, () => PlayerPrefs.SetFloat("ItemPot1", 1000f));
         Assert.True(Obj("Pots1/BrokenPot").activeSelf);
-        Do("tap Pots1");
-        Do("click PotPanel/Background");
         Do("tap Pots1/PotSprite");
         Assert.Equal("clicked PlasticPot/RepairButton", Do("click PlasticPot/RepairButton"));
         Assert.True(Int("Cash") < 500);

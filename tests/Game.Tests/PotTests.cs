@@ -112,6 +112,33 @@ public class PotTests : Play
     }
 
     [Fact]
+    public void FromLevelThreeTheUpgradeBlockOpensWithItsButtons()
+    {
+        StartSkipped();
+        PlayerPrefs.SetInt("Level", 3);
+        Tap("Pots1/PotSprite");
+        Click("PlasticPot/OpenUpgradeBlockButton");
+        Click("PlasticPot/UpgradeButtonsBlock/UpgradeForCashButton");
+        Assert.Equal(2, Int("Pots1"));
+        Assert.Equal(100, Int("Cash"));
+
+        PlayerPrefs.SetInt("Pots1Type", 2);
+        PlayerPrefs.SetInt("Pots1", 6);
+        PlayerPrefs.SetInt("UpgradeTool", 3);
+        PlayerPrefs.SetInt("Cash", 1000);
+        Restart();
+        Tap("Pots1/PotSprite");
+        Click("CeramicPot/OpenUpgradeBlockButton");
+        Click("CeramicPot/UpgradeButtonsBlock/UpgradeWithToolButton");
+        Assert.Equal(0, Int("UpgradeTool"));
+        Assert.Equal(7, Int("Pots1"));
+        Click("CeramicPot/UpgradeButtonsBlock/UpgradeForCashButton");
+        Assert.Equal(8, Int("Pots1"));
+        Assert.True(Int("Cash") < 1000);
+        Assert.Equal(0, Player.ExceptionCount);
+    }
+
+    [Fact]
     public void TappingAPotOpensItsPanelAndItsChoices()
     {
         StartSkipped();

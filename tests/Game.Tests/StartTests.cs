@@ -105,6 +105,7 @@ public class StartTests : Play
     {
         StartSkipped();
         Restart();
+        Assert.Equal("tapped Pots1", Do("tap Pots1"));
         Assert.Equal(1, Int("FirstPlay"));
         Assert.Equal(140, Int("Cash"));
         Assert.Equal(10, Int("License"));

@@ -105,7 +105,7 @@ public class DoorManager : MonoBehaviour
         imageAtDoor_SprRend.sprite = reputationController.availableCnockIconsList[WhichPerson];
 
         NGUITools.SetActive(knockingDoorBubble_GO, true);
-        if (WhichPerson == 12)
+        if (reputationController.GetPersonNumByName(reputationController.availablePersonsList[WhichPerson].name) == 12)
         {
             NGUITools.SetActive(yesButtonGO, false);
             NGUITools.SetActive(noButtonGO, false);

@@ -650,6 +650,7 @@ public class InGameButtons : MonoBehaviour
         print("BuyPotConfirm: "+Globals.isTutorial);
 		if (!Globals.NGUIOpened || Globals.isTutorial)
 		{
+			Globals.CurrentPot = infoClickManager.potsGOArray[potPlaceNumber - 1];
 			switch (potPlaceNumber)
 			{
 			case 1: 
