@@ -99,12 +99,14 @@ public static partial class MainGame
     }
 
     /// <summary>
-    /// From Level 3: the newspaper in the room (a tap opens its panel of company ads, the quest slots) and the
-    /// phone (a tap opens the call list; a call opens the chat with its jar and price bubble).
+    /// From Level 3: the newspaper in the room (a tap opens its panel of company orders, the quest slots) and the
+    /// phone (a tap opens the call list of the orders taken; a call opens the chat with its jar and price bubble).
     /// </summary>
     private static void BuildNewspaperAndPhone(TutorialController tutorial)
     {
+        TextsHolder texts = One<TextsHolder>();
         NewspaperController newspaper = One<NewspaperController>();
+        PhoneDialogs dialogs = One<PhoneDialogs>();
         GameObject paperPanel = (GameObject)Scene.Get(newspaper, "newspaperPanel");
         GameObject paper = Part("NewsPaper", Named("Room"), false, typeof(BoxCollider));
         OpenOnTap(paper, paperPanel);
@@ -115,11 +117,11 @@ public static partial class MainGame
         {
             GameObject slot = Scene.Make("Quest" + (i + 1), paperPanel, true, typeof(QuestGenerator));
             quests[i] = slot.GetComponent<QuestGenerator>();
-            quests[i].headerText = Scene.Child<UILabel>(slot, "HeaderText");
-            quests[i].needText = Scene.Child<UILabel>(slot, "NeedText");
-            quests[i].needCountText = Scene.Child<UILabel>(slot, "NeedCountText");
-            Scene.Set(quests[i], "getQuestBtn", MenuButton(slot, "GetQuestButton", null));
+            Scene.Set(quests[i], "questId", (i + 1).ToString());
+            Contract(slot, out quests[i].headerText, out quests[i].needText, out quests[i].needCountText);
+            Scene.Set(quests[i], "getQuestBtn", MenuButton(slot, "GetQuestButton", quests[i].GetQuest));
         }
+        Scene.Set(texts, "delivContrNewspapLbls", paperPanel.GetComponentsInChildren<UILabel>(true).Where(l => l.name == "DeliveryContractLabel").ToArray());
         Scene.Set(tutorial, "questGenerators", quests);
         UIButton[] getQuest = quests.Select(q => (UIButton)Scene.Get(q, "getQuestBtn")).ToArray();
         Scene.Set(tutorial, "newsPaperGetQuestBtnArr", getQuest);
@@ -136,20 +138,35 @@ public static partial class MainGame
         OpenOnTap(phone, callList);
         Scene.Set(tutorial, "phone_GO", phone);
         Scene.Set(tutorial, "darkPanelCallListGO", Scene.Make("DarkPanel", callList, true, typeof(UISprite), typeof(BoxCollider)));
-        UIButton call = MenuButton(callList, "CallButton", null);
+        GameObject chat = Part("PhoneChat", (GameObject)null, false);
+        roots.Add(chat);
+        // The call list: one item a taken order, its call button opens the chat.
+        dialogs.callListItems = new GameObject[3];
+        UIButton[] calls = new UIButton[3];
+        for (int i = 0; i < calls.Length; i++)
+        {
+            int callNum = i;
+            dialogs.callListItems[i] = Scene.Make("CallItem" + (i + 1), callList, false);
+            Contract(dialogs.callListItems[i], out _, out _, out _);
+            calls[i] = MenuButton(dialogs.callListItems[i], "CallButton", () => dialogs.Call(callNum));
+            UIPlayTween openChat = Scene.Add<UIPlayTween>(calls[i].gameObject);
+            openChat.tweenTarget = chat;
+            openChat.ifDisabledOnPlay = UIPlayTween.EnableCondition.EnableThenPlay;
+            calls[i].onClick.Add(new EventDelegate(() => openChat.Play(true)));
+        }
+        Scene.Set(texts, "delivContrCallListLbls", dialogs.callListItems.Select(item => item.transform.Find("DeliveryContractLabel").GetComponent<UILabel>()).ToArray());
+        Scene.Set(texts, "callBtnLbls", calls.Select(c => c.GetComponentInChildren<UILabel>(true)).ToArray());
         UIButton closeCalls = MenuButton(callList, "CloseCallListButton", null);
         Scene.Set(Scene.Add<SetOnOffObject>(closeCalls.gameObject), "target", callList);
         closeCalls.onClick.Add(new EventDelegate(closeCalls.GetComponent<SetOnOffObject>().SetOffTarget));
-        Scene.Set(tutorial, "callInCallListBtn", call);
+        Scene.Set(tutorial, "callInCallListBtn", calls[0]);
         Scene.Set(tutorial, "closeQuestCallListBtn", closeCalls);
 
-        GameObject chat = Part("PhoneChat", (GameObject)null, false);
-        roots.Add(chat);
-        UIPlayTween openChat = Scene.Add<UIPlayTween>(call.gameObject);
-        openChat.tweenTarget = chat;
-        openChat.ifDisabledOnPlay = UIPlayTween.EnableCondition.EnableThenPlay;
-        call.onClick.Add(new EventDelegate(() => openChat.Play(true)));
-        PhoneDialogs dialogs = One<PhoneDialogs>();
+        // The chat: the company's words and yours, the jar with the weed wanted, the price bubble, Yes and "Not today".
+        Scene.Set(texts, "delivContrPhChatLbl", Scene.Child<UILabel>(chat, "DeliveryContractLabel"));
+        Scene.Set(dialogs, "companyTextLbl", Scene.Child<UILabel>(chat, "CompanyText"));
+        Scene.Set(dialogs, "yourTextLbl", Scene.Child<UILabel>(chat, "YourText"));
+        Scene.Set(dialogs, "companyAnswerTextLbl", Scene.Child<UILabel>(chat, "CompanyAnswerText"));
         dialogs.needTextPhoneChatJar = Scene.Child<UILabel>(chat, "JarLabel");
         Scene.Set(tutorial, "phoneDialogsCtrl", dialogs);
         GameObject bubble = Scene.Make("PhoneChatBubble", chat, true, typeof(PriceManagerNGUI), typeof(PricePlusMinusNGUI));
@@ -157,16 +174,24 @@ public static partial class MainGame
         price.phoneDialogs = dialogs;
         price.priceText = Scene.Child<UILabel>(bubble, "PriceLabel");
         Scene.Set(price, "yesBtnText", Scene.Child<UILabel>(bubble, "TotalPriceLabel"));
-        Scene.Set(price, "weedNeededNumText", Scene.Child<UILabel>(bubble, "NeedCountLabel"));
+        Scene.Set(texts, "totalPriceText", Scene.Child<UILabel>(bubble, "TotalLabel"));
+        UILabel needCount = Scene.Child<UILabel>(bubble, "NeedCountLabel");
+        Scene.Set(price, "weedNeededNumText", needCount);
+        Scene.Set(dialogs, "needCountPhoneChatLbl", needCount);
+        Scene.Set(dialogs, "priceManager", price);
         PricePlusMinusNGUI plusMinus = bubble.GetComponent<PricePlusMinusNGUI>();
         Scene.Set(plusMinus, "priceManager", price);
         plusMinus.priceBubbleType = PricePlusMinusNGUI.PriceBubbleType.phoneChatBubble;
         Scene.Set(tutorial, "plusPricePhoneBtn", Scene.Button(bubble, "PlusPriceButton", plusMinus.Plus).gameObject);
         Scene.Set(tutorial, "minusPricePhoneBtn", Scene.Button(bubble, "MinusPriceButton", plusMinus.Minus).gameObject);
-        UIButton yes = MenuButton(chat, "SellPhoneButton", null);
+        UIButton yes = MenuButton(chat, "SellPhoneButton", dialogs.Sell);
         UIButton no = MenuButton(chat, "NoSellPhoneButton", null);
-        Scene.Set(Scene.Add<SetOnOffObject>(no.gameObject), "target", chat);
-        no.onClick.Add(new EventDelegate(no.GetComponent<SetOnOffObject>().SetOffTarget));
+        Scene.Set(texts, "notTodayBtnPhoneCallText", no.GetComponentInChildren<UILabel>(true));
+        foreach (UIButton closes in new[] { yes, no })
+        {
+            Scene.Set(Scene.Add<SetOnOffObject>(closes.gameObject), "target", chat);
+            closes.onClick.Add(new EventDelegate(closes.GetComponent<SetOnOffObject>().SetOffTarget));
+        }
         Scene.Set(tutorial, "yesSellPhoneBtn", yes);
         Scene.Set(tutorial, "noSellPhoneBtn", no);
 
@@ -175,6 +200,15 @@ public static partial class MainGame
         start.Phone = phone;
         Scene.Set(One<CongratulationText>(), "paperGO", paper);
         Scene.Set(One<CongratulationText>(), "phoneGO", phone);
+    }
+
+    /// <summary>An order's labels: its title, the company, the weed and the amount.</summary>
+    private static void Contract(GameObject item, out UILabel header, out UILabel need, out UILabel needCount)
+    {
+        Scene.Child<UILabel>(item, "DeliveryContractLabel");
+        header = Scene.Child<UILabel>(item, "HeaderText");
+        need = Scene.Child<UILabel>(item, "NeedText");
+        needCount = Scene.Child<UILabel>(item, "NeedCountText");
     }
 
     /// <summary>A room object whose tap opens a panel (a UIPlayTween played by the tap's click).</summary>

@@ -123,10 +123,16 @@ public class TutorialTests : Play
         Follow("click CloseCongratulationsButton");
         Assert.Equal(1, Globals.newsPaperTutorialStage);
         Follow("tap NewsPaper", "click NextButton", "click Quest3/GetQuestButton");
-        Assert.Equal("Sour Diesel", PlayerPrefs.GetString("QuestNeed3"));
-        Assert.Equal(5, Int("QuestNeedCount3"));
+        Assert.Equal("Manson Pharmacy", PlayerPrefs.GetString("PhoneQuestHeader0"));
+        Assert.Equal(5, Int("PhoneQuestNeedCount0"));
         Assert.Null(Obj("newspaperPanel"));
-        Follow("tap Phone", "click CallButton", "click SellPhoneButton");
+        Follow("tap Phone", "click CallButton");
+        int cash = Int("Cash");
+        Assert.Equal("$50", Text("PhoneChatBubble/TotalPriceLabel"));
+        Follow("click SellPhoneButton");
+        Assert.Equal(cash + 50, Int("Cash"));
+        Assert.Equal(5, Int("Sour Diesel"));
+        Assert.Equal(11, Int("ReputBusinessCompany0"));
         Assert.Equal(6, Globals.newsPaperTutorialStage);
         Follow("click NextButton");
         Assert.Equal(0, Globals.newsPaperTutorialStage);
@@ -137,16 +143,77 @@ public class TutorialTests : Play
         Assert.Equal(0, Player.ExceptionCount);
     }
 
-    [Fact]
-    public void PhonePriceBubbleStopsAtTheJarStrainsTopPrice()
+    /// <summary>A returning player at Level 3 past the newspaper guide, with a contract in the call list when asked.</summary>
+    private void AtLevel3(string company = null, string weed = null, int amount = 0, Action more = null)
     {
-        Returning(() => PlayerPrefs.SetInt("Level", 3));
-        Follow("wait 3", "tap Phone", "click CallButton");
-        Obj("PhoneChat/JarLabel").GetComponent<UILabel>().text = "Sour Diesel";
+        Returning(() =>
+        {
+            PlayerPrefs.SetInt("Level", 3);
+            PlayerPrefs.SetInt("TutorNewspaperComplete", 1);
+            PlayerPrefs.SetInt("Cash", 100);
+            if (company != null)
+            {
+                PlayerPrefs.SetString("PhoneQuestHeader0", company);
+                PlayerPrefs.SetString("PhoneQuestNeed0", weed);
+                PlayerPrefs.SetInt("PhoneQuestNeedCount0", amount);
+            }
+            more?.Invoke();
+        });
+        Do("wait 3");
+    }
+
+    private static bool Shown(string message)
+    {
+        return ((GameObject[])Resources.FindObjectsOfTypeAll(typeof(GameObject)))
+            .Any(g => g.activeInHierarchy && g.name == "ScreenMessage" && g.GetComponent<UILabel>().text == message);
+    }
+
+    [Fact]
+    public void PhonePriceBubbleStopsAtTheCalledStrainsTopPrice()
+    {
+        AtLevel3("Dr. Jenkins", "Sour Diesel", 5);
+        Follow("tap Phone", "click CallButton");
+        Assert.Equal("Sour Diesel", Text("PhoneChat/JarLabel"));
+        Assert.Equal("$10", Text("PhoneChatBubble/PriceLabel"));
         for (int i = 0; i < 6; i++) Do("click PlusPriceButton");
         Assert.Equal("$14", Text("PhoneChatBubble/PriceLabel"));
         Do("click MinusPriceButton");
         Assert.Equal("$13", Text("PhoneChatBubble/PriceLabel"));
+        Do("wait 0.1");
+        Assert.Equal("$65", Text("PhoneChatBubble/TotalPriceLabel"));
+    }
+
+    [Fact]
+    public void TakenContractsStayInTheCallListWhichHoldsThree()
+    {
+        AtLevel3();
+        Follow("tap NewsPaper");
+        string company = Text("Quest1/HeaderText");
+        for (int i = 0; i < 3; i++) Follow("click Quest1/GetQuestButton");
+        Assert.Equal("clicked Quest1/GetQuestButton", Do("click Quest1/GetQuestButton"));
+        Assert.True(Shown(TextsHolder.sorryYourQuestListIsFullText + " (3/3)"));
+        Assert.False(PlayerPrefs.HasKey("PhoneQuestHeader3"));
+        Restart();
+        Follow("wait 3", "tap Phone");
+        Assert.Equal(company, Text("CallItem1/HeaderText"));
+        Assert.True(Obj("CallItem3").activeInHierarchy);
+        Assert.Equal(0, Player.ExceptionCount);
+    }
+
+    [Fact]
+    public void WithoutEnoughStashNothingIsSoldAndNotTodayKeepsTheContract()
+    {
+        AtLevel3("Dr. Jenkins", "Lemon Skunk", 8, () => PlayerPrefs.SetInt("Lemon Skunk", 7));
+        Follow("tap Phone", "click CallButton", "click SellPhoneButton");
+        Assert.True(Shown("Lemon Skunk (7/8)"));
+        Assert.Equal(100, Int("Cash"));
+        Assert.Equal(7, Int("Lemon Skunk"));
+        Assert.False(PlayerPrefs.HasKey("ReputBusinessCompany2"));
+        Follow("click CallButton", "click NoSellPhoneButton");
+        Assert.Null(Obj("PhoneChat"));
+        Assert.True(Obj("CallItem1").activeInHierarchy);
+        Assert.Equal("Dr. Jenkins", PlayerPrefs.GetString("PhoneQuestHeader0"));
+        Assert.Equal(0, Player.ExceptionCount);
     }
 
     [Fact]
