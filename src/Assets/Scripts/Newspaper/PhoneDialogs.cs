@@ -68,11 +68,11 @@ public class PhoneDialogs : MonoBehaviour
 		priceManager.price = SellingPrice(weedType);
 	}
 
-	static int SellingPrice(string weedType)
+	int SellingPrice(string weedType)
 	{
 		int[] prices = { RemoteValuesHolder.weedSellingPrice_SD, RemoteValuesHolder.weedSellingPrice_LS, RemoteValuesHolder.weedSellingPrice_BG,
 			RemoteValuesHolder.weedSellingPrice_Sen, RemoteValuesHolder.weedSellingPrice_PH };
-		return prices[System.Array.IndexOf(QuestGenerator.weedTypeList, weedType)];
+		return prices[System.Array.IndexOf(infoClickManager.whoIsInManager.weedTypeList, weedType)];
 	}
 
 	// Yes: the order is sold from the stash at the chat's price, the company's business reputation grows by how the

@@ -1,5 +1,4 @@
 using UnityEngine;
-using System.Linq;
 
 /// <summary>
 /// Quest generator.
@@ -16,8 +15,7 @@ public class QuestGenerator : MonoBehaviour
 	[SerializeField] private NewspaperController newspaperController;
 	[SerializeField] private PhoneDialogs phoneDialogs;
 	[SerializeField] private InfoClickManager infoClickManager;
-
-	public static readonly string[] weedTypeList = { "Sour Diesel", "Lemon Skunk", "Bubble Gum", "Sensi Star", "Purple Haze" };
+	[SerializeField] private SeedsPanelManager seedsPanelManager;
 
 	void Start()
 	{
@@ -36,8 +34,8 @@ public class QuestGenerator : MonoBehaviour
 	// A new order: a company of the newspaper, a weed the player's pots can grow, an amount with the company's reputation surcharge
 	void NewQuest()
 	{
-		int maxPotType = Enumerable.Range(1, 5).Max(n => PlayerPrefs.GetInt("Pots" + n + "Type"));
-		int weedTypeNum = Random.Range(0, maxPotType);
+		string[] weedTypeList = infoClickManager.whoIsInManager.weedTypeList;
+		int weedTypeNum = Random.Range(0, seedsPanelManager.GetMaxPotsType());
 		string company = newspaperController.headerTextList[Random.Range(0, newspaperController.headerTextList.Length)];
 		int needCount = Random.Range(5, 16) + infoClickManager.reputationController.GetAdditReputNeedAmountByCustName(company);
 
