@@ -144,6 +144,10 @@ public class TutorialManager : MonoBehaviour
 			{
 				lampCordGO = GameObject.Find("LampTutorTarget");
 			}
+			if (conditionerGO == null)
+			{
+				conditionerGO = airConditioner;
+			}
 			isInited = true;
 		}
 	}
@@ -342,7 +346,7 @@ public class TutorialManager : MonoBehaviour
 			guideStageChange = false;
 			setTutorialText();
 			Globals.whaitForTalk = true;
-			label.text = tempStr[18];
+			label.text = tempStr[20];
 			StartCoroutine(showText(isLeft: true));
 			Hand.SetActive(value: true);
 			Hand.GetComponent<Animation>().Play("Hand1");
@@ -355,7 +359,7 @@ public class TutorialManager : MonoBehaviour
 		if (Globals.brokenPotAndPoliceStage == 2 && guideStageChange)
 		{
 			guideStageChange = false;
-			label.text = tempStr[19];
+			label.text = tempStr[21];
 			Hand.SetActive(value: false);
 		}
 		if (Globals.brokenPotAndPoliceStage == 3 && guideStageChange)
