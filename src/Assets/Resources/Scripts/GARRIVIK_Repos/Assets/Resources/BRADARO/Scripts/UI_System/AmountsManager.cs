@@ -224,7 +224,7 @@ public class AmountsManager : MonoBehaviour {
 	}
 
 	private IEnumerator TextDiaplayDelay(){
-		waterAmount.GetComponentInChildren<Text>().text = string.Empty;
+		waterAmount.GetComponentInChildren<Text>(true).text = string.Empty;
 		yield return new WaitForSeconds(0.01f);
 		waterAmount.gameObject.SetActive(true);
 	}
