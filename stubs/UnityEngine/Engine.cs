@@ -139,12 +139,18 @@ namespace UnityEngine
     }
 
     public class Texture : Object { }
-    public class Texture2D : Texture { }
+    public class Texture2D : Texture
+    {
+        public int width = 4, height = 4;
+        public static Texture2D whiteTexture { get; } = new Texture2D { name = "White" };
+    }
+    public struct Rect { public float x, y, width, height; public Rect(float x, float y, float width, float height) { this.x = x; this.y = y; this.width = width; this.height = height; } }
     /// <summary>Blank placeholder art: only its name.</summary>
     public class Sprite : Object
     {
         public Sprite() { }
         public Sprite(string name) { this.name = name; }
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) { return new Sprite(texture.name); }
     }
     public class Font : Object { }
     public class AudioClip : Object { }

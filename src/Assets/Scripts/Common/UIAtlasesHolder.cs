@@ -16,7 +16,11 @@ public class UIAtlasesHolder : MonoBehaviour
 			get
 			{
 				if (!sprites.ContainsKey(spriteName))
-					sprites[spriteName] = new Sprite(spriteName); // the art isn't here: a blank sprite of that name
+				{
+					Sprite blank = Sprite.Create(Texture2D.whiteTexture, new Rect(0, 0, Texture2D.whiteTexture.width, Texture2D.whiteTexture.height), new Vector2(0.5f, 0.5f)); // the art isn't here: a blank sprite of that name
+					blank.name = spriteName;
+					sprites[spriteName] = blank;
+				}
 				return sprites[spriteName];
 			}
 		}
