@@ -1781,6 +1781,8 @@ public class LampsManager : MonoBehaviour
             itemGO.GetComponent<UIButton>().isEnabled = true;
         }
 
+        tempActiveEnabledBtnsList.Clear();
+
         NGUITools.SetActive(lowEnergyGO, false);
     }
 
