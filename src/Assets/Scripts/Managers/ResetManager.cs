@@ -62,7 +62,7 @@ public class ResetManager : MonoBehaviour
                     powerUI.SetActive(false);
                 }
                 var icons = GameObject.Find("Icons");
-                if (icons.activeInHierarchy)
+                if (icons != null && icons.activeInHierarchy)
                 {
                     icons.SetActive(false);
                 }
@@ -77,7 +77,7 @@ public class ResetManager : MonoBehaviour
             Time.timeScale = 1;
             Globals.FreezeCam = 0;
             GameObject spacePanel = GameObject.Find("RePair(Clone)");
-            if (spacePanel.activeInHierarchy)
+            if (spacePanel != null && spacePanel.activeInHierarchy)
             {
                 spacePanel.SetActive(false);
             }
