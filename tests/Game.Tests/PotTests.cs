@@ -270,6 +270,9 @@ public class PotTests : Play
         Click("Power");
         Do("wait 0.1");
         Assert.Equal("2", Obj("IncreaseStashYield/Text").GetComponent<UnityEngine.UI.Text>().text);
+        Click("LightningGrow"); // none of it owned: nothing is spent, nothing is given
+        Assert.Equal(0, Int("Power2"));
+        Assert.Equal(0f, PlayerPrefs.GetFloat("LightningGrowPotNumber1"));
         Click("IncreaseStashYield");
         Assert.Equal(1, Int("Power1"));
         Assert.Equal(50, Int("StashRewardPotNumber1"));

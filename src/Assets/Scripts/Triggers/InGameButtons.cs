@@ -477,7 +477,7 @@ public class InGameButtons : MonoBehaviour
 	public void LightningGrow()
 	{
 			PotInfo pot = Globals.CurrentPot.GetComponent<PotInfo>();
-			if (pot.WeedGrowth < 4)
+			if (pot.WeedGrowth < 4 && PlayerPrefs.GetInt("Power2") > 0)
 			{
 				pot.LightningGrow += 0.01f;
 				PlayerPrefs.SetFloat("LightningGrow" + pot.PotName, pot.LightningGrow);
