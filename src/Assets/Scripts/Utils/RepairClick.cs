@@ -28,8 +28,8 @@ public class RepairClick : MonoBehaviour
 
         if(!Globals.pauseNewspaperAnimation)
         {
-            if (GameObject.Find("Main Camera").transform.position.x <= (tmp += new Vector3(1.0f, 0, 0)).x && GameObject.Find("Main Camera").transform.position.x >= (tmp += new Vector3(-2.0f, 0, 0)).x
-                || GameObject.Find("Main Camera").transform.position.x >= (tmp += new Vector3(-1.0f, 0, 0)).x && GameObject.Find("Main Camera").transform.position.x <= (tmp += new Vector3(2.0f, 0, 0)).x && GameObject.Find("NewShopScene") == null)
+            if ((GameObject.Find("Main Camera").transform.position.x <= (tmp += new Vector3(1.0f, 0, 0)).x && GameObject.Find("Main Camera").transform.position.x >= (tmp += new Vector3(-2.0f, 0, 0)).x
+                || GameObject.Find("Main Camera").transform.position.x >= (tmp += new Vector3(-1.0f, 0, 0)).x && GameObject.Find("Main Camera").transform.position.x <= (tmp += new Vector3(2.0f, 0, 0)).x) && GameObject.Find("NewShopScene") == null)
             {
                 if (GameObject.Find("Menu") == null)
                 {
