@@ -525,7 +525,7 @@ public class WaterPompsManager : MonoBehaviour {
 
   public void UnlockPompBtn () {
     int moneys = PlayerPrefs.GetInt("Cash");
-    int price = pompUnlockPrices[0];
+    int price = (UIButton.current != null) ? GetUnlockPompPriceByName(UIButton.current.transform.parent.name) : pompUnlockPrices[0];
 
     print("UnlockPompBtn 1");
 
