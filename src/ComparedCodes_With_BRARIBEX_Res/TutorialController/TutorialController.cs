@@ -1037,6 +1037,12 @@ public class TutorialController : MonoBehaviour
         HideHand();
 
 
+        StartCoroutine(SetNextBtnCallback27());
+    }
+
+    private IEnumerator SetNextBtnCallback27()
+    {
+        yield return new WaitForSeconds(0.1f);
         EventDelegate.Add(nextBtn.onClick, TutorStep27);
     }
 
