@@ -864,7 +864,7 @@ public class SmellManager : MonoBehaviour
 	public void UnlockVentBtn()
 	{
 		int num = PlayerPrefs.GetInt("Cash");
-		int num2 = ventilatorUnlockPrices[0];
+		int num2 = (UIButton.current != null) ? GetUnlockVentPriceByName(UIButton.current.transform.parent.gameObject.name) : ventilatorUnlockPrices[0];
 		print("UnlockVentBtn 1");
 		if (num >= num2)
 		{
@@ -1371,6 +1371,7 @@ public class SmellManager : MonoBehaviour
 		{
 			tempActiveEnabledBtns.GetComponent<UIButton>().isEnabled = true;
 		}
+		tempActiveEnabledBtnsList.Clear();
 		NGUITools.SetActive(lowEnergyGO, state: false);
 	}
 
