@@ -39,7 +39,7 @@ namespace UnityEngine
 
 namespace UnityEngine.SocialPlatforms
 {
-    public interface IScore { string formattedValue { get; } }
+    public interface IScore { string formattedValue { get; } long value { get; } }
     public interface ILocalUser
     {
         bool authenticated { get; }

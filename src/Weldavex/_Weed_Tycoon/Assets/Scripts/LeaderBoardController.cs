@@ -173,9 +173,8 @@ public class LeaderBoardController : MonoBehaviour {
                 LeaderboardStart.PlayerCentered, 1, LeaderboardCollection.Public,
                 LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) =>
                 {
-                    string s = data.PlayerScore.formattedValue;
                     int max = 0;
-                    int.TryParse(s, out max);
+                    max = (int)data.PlayerScore.value;
 
                     if (PlayerPrefs.HasKey("BestGrower"))
                     {
@@ -198,9 +197,8 @@ public class LeaderBoardController : MonoBehaviour {
                 LeaderboardStart.PlayerCentered, 1, LeaderboardCollection.Public,
                 LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) =>
                 {
-                    string s = data.PlayerScore.formattedValue;
                     int max = 0;
-                    int.TryParse(s, out max);
+                    max = (int)data.PlayerScore.value;
 
                     if (PlayerPrefs.HasKey("BestSeller"))
                     {
@@ -225,10 +223,9 @@ public class LeaderBoardController : MonoBehaviour {
                 LeaderboardStart.PlayerCentered, 1, LeaderboardCollection.Public,
                 LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) =>
                 {
-                    string s = data.PlayerScore.formattedValue;
 
                     int max = 0;
-                    int.TryParse(s, out max);
+                    max = (int)data.PlayerScore.value;
 
 
 
