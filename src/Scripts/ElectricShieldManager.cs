@@ -547,7 +547,7 @@ public class ElectricShieldManager : MonoBehaviour
     public void UnlockElShieldBtn()
     {
         int CASH = PlayerPrefs.GetInt("Cash");
-        int currentPrice = elShieldUnlockPrices[0];
+        int currentPrice = (UIButton.current != null) ? GetUnlockElShieldPriceByName(UIButton.current.transform.parent.gameObject.name) : elShieldUnlockPrices[0];
 
         print("UnlockElShieldBtn 1");
 

@@ -648,7 +648,7 @@ public class ConditionerManager : MonoBehaviour
     public void UnlockCondBtn()
     {
         int CASH = PlayerPrefs.GetInt("Cash");
-        int UNLOCK_COND_PRICE = conditionerUnlockPrices[0];
+        int UNLOCK_COND_PRICE = (UIButton.current != null) ? GetUnlockCondPriceByName(UIButton.current.transform.parent.gameObject.name) : conditionerUnlockPrices[0];
 
         print("UnlockCondBtn 1");
         if (CASH >= UNLOCK_COND_PRICE)

@@ -981,7 +981,7 @@ public class LampsManager : MonoBehaviour
     public void UnlockLampBtn()
     {
         int cashPrefs = PlayerPrefs.GetInt("Cash");
-        int lampUnlockPrice = lampUnlockPrices[0];
+        int lampUnlockPrice = (UIButton.current != null) ? GetUnlockLampPriceByName(UIButton.current.transform.parent.gameObject.name) : lampUnlockPrices[0];
 
         print("UnlockLampBtn 1");
         if (cashPrefs >= lampUnlockPrice)

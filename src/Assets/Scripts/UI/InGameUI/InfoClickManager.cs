@@ -1014,7 +1014,7 @@ public class InfoClickManager : MonoBehaviour
 		string curPotType = UIButton.current.transform.parent.gameObject.name;
 		
 		
-		if(curCash >= unlockPotPrice)
+		if(curCash >= GetUnlockPotPriceByName(curPotType))
 		{
 			if(curPotType == "PlasticPot")
 			{
