@@ -1226,6 +1226,7 @@ public class ConditionerManager : MonoBehaviour
         {
             btn.GetComponent<UIButton>().isEnabled = true;
         }
+        tempActiveEnabledBtnsList.Clear();
         NGUITools.SetActive(lowEnergyGO, false);
     }
     #endregion //SHOW_LOW_ENERGY_LBL

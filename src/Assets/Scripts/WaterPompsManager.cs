@@ -1081,6 +1081,7 @@ public class WaterPompsManager : MonoBehaviour {
     foreach(GameObject tempActiveEnabledBtn in tempActiveEnabledBtnsList) {
       tempActiveEnabledBtn.GetComponent<UIButton>().isEnabled = true;
     }
+    tempActiveEnabledBtnsList.Clear();
 
     NGUITools.SetActive(lowEnergyGO, false);
   }
