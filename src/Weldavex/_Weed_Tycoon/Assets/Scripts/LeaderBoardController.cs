@@ -173,8 +173,7 @@ public class LeaderBoardController : MonoBehaviour {
                 LeaderboardStart.PlayerCentered, 1, LeaderboardCollection.Public,
                 LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) =>
                 {
-                    int max = 0;
-                    max = (int)data.PlayerScore.value;
+                    int max = (int)data.PlayerScore.value;
 
                     if (PlayerPrefs.HasKey("BestGrower"))
                     {
@@ -197,8 +196,7 @@ public class LeaderBoardController : MonoBehaviour {
                 LeaderboardStart.PlayerCentered, 1, LeaderboardCollection.Public,
                 LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) =>
                 {
-                    int max = 0;
-                    max = (int)data.PlayerScore.value;
+                    int max = (int)data.PlayerScore.value;
 
                     if (PlayerPrefs.HasKey("BestSeller"))
                     {
@@ -224,8 +222,7 @@ public class LeaderBoardController : MonoBehaviour {
                 LeaderboardTimeSpan.AllTime, (LeaderboardScoreData data) =>
                 {
 
-                    int max = 0;
-                    max = (int)data.PlayerScore.value;
+                    int max = (int)data.PlayerScore.value;
 
 
 
