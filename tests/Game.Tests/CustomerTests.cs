@@ -1,4 +1,4 @@
-// D: customers, cops, reputation, levels.
+// Customers, cops, reputation, levels.
 using System;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// C: room equipment: lamps, pumps, conditioner and temperature, ventilation and smell, electric shield and energy,
+// Room equipment: lamps, pumps, conditioner and temperature, ventilation and smell, electric shield and energy,
 // breakdowns and repair.
 using System;
 using UnityEngine;

@@ -1,4 +1,4 @@
-// B: pots and growing.
+// Pots and growing.
 using System.Linq;
 using UnityEngine;
 using Xunit;

@@ -1,4 +1,4 @@
-// F: the record player and the TV, settings, sound, language, reset, the leaderboard and the small parts.
+// The record player and the TV, settings, sound, language, reset, the leaderboard and the small parts.
 using System.Globalization;
 using System.Linq;
 using UnityEngine;

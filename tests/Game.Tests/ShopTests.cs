@@ -1,4 +1,4 @@
-// E: the shop: tabs, water, seeds, boosts, room items, security, in-app purchases.
+// The shop: tabs, water, seeds, boosts, room items, security, in-app purchases.
 using UnityEngine;
 using UnityEngine.Purchasing;
 using Xunit;

@@ -1,4 +1,4 @@
-// A: start, save and HUD.
+// Start, save and HUD.
 using UnityEngine;
 using Xunit;
 

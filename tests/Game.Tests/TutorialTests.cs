@@ -1,5 +1,5 @@
-// G: the first-play tutorial, skip, the one-screen guides, the newspaper and phone guide, the spider guide, the
-// daily reward popup (and D10, the phone's price bubble).
+// The first-play tutorial, skip, the one-screen guides, the newspaper and phone guide, the spider guide, the
+// daily reward popup (and the phone's price bubble).
 using System;
 using System.Linq;
 using UnityEngine;
