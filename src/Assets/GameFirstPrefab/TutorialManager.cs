@@ -701,7 +701,7 @@ public class TutorialManager : MonoBehaviour
 
 	private IEnumerator ScrollInShop()
 	{
-		yield return new WaitUntil((Func<bool>)ScrollPos);
+		yield return new WaitUntil(ScrollPos);
 		GameObject.FindWithTag("Scroll").GetComponent<ScrollRect>().enabled = false;
 		roomMove.transform.position = new Vector3(roomMove.transform.position.x, -0.9f, roomMove.transform.position.z);
 		tmp = Hand.GetComponent<Image>().color;
@@ -716,7 +716,7 @@ public class TutorialManager : MonoBehaviour
 
 	private bool ScrollPos()
 	{
-		return (double)roomMove.transform.position.y >= -0.9;
+		return roomMove.transform.position.y >= -0.9;
 	}
 
 	private IEnumerator nextMove1()
@@ -733,7 +733,7 @@ public class TutorialManager : MonoBehaviour
 
 	private IEnumerator nextMove2()
 	{
-		yield return new WaitUntil((Func<bool>)CameraPos);
+		yield return new WaitUntil(CameraPos);
 		Globals.ShopUI = 0;
 		Globals.PowerUIOn = 0;
 		Globals.SeedsUIOn = 0;
