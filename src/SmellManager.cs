@@ -249,7 +249,7 @@ public class SmellManager : MonoBehaviour
 			int num = UnityEngine.Random.Range(1, 101);
 			if (deltaSmell == 3)
 			{
-				if (num >= 1)
+				if (num >= 90)
 				{
 					result = true;
 				}

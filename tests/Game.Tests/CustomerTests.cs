@@ -231,6 +231,31 @@ public class CustomerTests : Play
         Assert.Equal(1, Int("Cops"));
     }
 
+    [Fact]
+    public void CopsComeSeldomWhenTheRoomSmellsALittle()
+    {
+        StartReturning(() =>
+        {
+            PlayerPrefs.SetInt("TutorSmellComplete", 1);
+            for (int n = 1; n <= 3; n++) // three growing plants and no ventilation: a smell excess of 3
+            {
+                PlayerPrefs.SetInt("Pots" + n + "Type", 1);
+                PlayerPrefs.SetString("WeedTypePotNumber" + n, "Sour Diesel");
+                PlayerPrefs.SetInt("WeedGrowthPotNumber" + n, 1);
+            }
+        });
+        UnityEngine.Random.InitState(1);
+        int cops = 0;
+        for (int knock = 0; knock < 5; knock++)
+        {
+            Do("wait 25");
+            Assert.Equal(3, Obj("SmellManager").GetComponent<SmellManager>().deltaSmell);
+            if (Globals.cops) cops++;
+            Do("click GetLostButton");
+        }
+        Assert.True(cops < 5, "cops came at every knock");
+    }
+
     [Theory]
     [InlineData(1, true)]   // the cop takes the bribe
     [InlineData(2, false)]  // the cop refuses it and takes everything
