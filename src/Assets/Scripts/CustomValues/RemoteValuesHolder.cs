@@ -283,44 +283,44 @@ public class RemoteValuesHolder : MonoBehaviour
             switch (countryCode)
             {
                 case "US":
-                    refLink_1 = RemoteSettings.GetString("RefLinkUS_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkUS_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkUS_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkUS_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkUS_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkUS_3", refLink_3);
                     break;
                 case "GB":
-                    refLink_1 = RemoteSettings.GetString("RefLinkUK_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkUK_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkUK_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkUK_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkUK_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkUK_3", refLink_3);
                     break;
                 case "DE":
-                    refLink_1 = RemoteSettings.GetString("RefLinkDE_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkDE_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkDE_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkDE_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkDE_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkDE_3", refLink_3);
                     break;
                 case "ES":
-                    refLink_1 = RemoteSettings.GetString("RefLinkES_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkES_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkES_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkES_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkES_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkES_3", refLink_3);
                     break;
                 case "RU":
-                    refLink_1 = RemoteSettings.GetString("RefLinkRU_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkRU_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkRU_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkRU_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkRU_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkRU_3", refLink_3);
                     break;
                 case "BR":
-                    refLink_1 = RemoteSettings.GetString("RefLinkBR_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkBR_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkBR_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkBR_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkBR_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkBR_3", refLink_3);
                     break;
                 case "PL":
-                    refLink_1 = RemoteSettings.GetString("RefLinkPL_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkPL_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkPL_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkPL_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkPL_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkPL_3", refLink_3);
                     break;                
                 default:
-                    refLink_1 = RemoteSettings.GetString("RefLinkDefault_1");
-                    refLink_2 = RemoteSettings.GetString("RefLinkDefault_2");
-                    refLink_3 = RemoteSettings.GetString("RefLinkDefault_3");
+                    refLink_1 = RemoteSettings.GetString("RefLinkDefault_1", refLink_1);
+                    refLink_2 = RemoteSettings.GetString("RefLinkDefault_2", refLink_2);
+                    refLink_3 = RemoteSettings.GetString("RefLinkDefault_3", refLink_3);
                     break;
             }
         }
