@@ -330,89 +330,89 @@ public class RemoteValuesHolder : MonoBehaviour
     void HandleRemoteUpdate()
     {
         ChooseSuitableRefLink();
-        unlockPlasticPotPrice = RemoteSettings.GetInt("UnlockPlasticPotPrice");
-        unlockCeramicPotPrice = RemoteSettings.GetInt("UnlockCeramicPotPrice");
-        unlockSmartPotPrice = RemoteSettings.GetInt("UnlockSmartPotPrice");
-        unlockAirPotPrice = RemoteSettings.GetInt("UnlockAirPotPrice");
-        unlockUltraPotPrice = RemoteSettings.GetInt("UnlockUltraPotPrice");
+        unlockPlasticPotPrice = RemoteSettings.GetInt("UnlockPlasticPotPrice", unlockPlasticPotPrice);
+        unlockCeramicPotPrice = RemoteSettings.GetInt("UnlockCeramicPotPrice", unlockCeramicPotPrice);
+        unlockSmartPotPrice = RemoteSettings.GetInt("UnlockSmartPotPrice", unlockSmartPotPrice);
+        unlockAirPotPrice = RemoteSettings.GetInt("UnlockAirPotPrice", unlockAirPotPrice);
+        unlockUltraPotPrice = RemoteSettings.GetInt("UnlockUltraPotPrice", unlockUltraPotPrice);
 
-        unlockVentPrice_0 = RemoteSettings.GetInt("UnlockVentPrice0");
-        unlockVentPrice_1 = RemoteSettings.GetInt("UnlockVentPrice1");
-        unlockVentPrice_2 = RemoteSettings.GetInt("UnlockVentPrice2");
-        unlockVentPrice_3 = RemoteSettings.GetInt("UnlockVentPrice3");
-        unlockVentPrice_4 = RemoteSettings.GetInt("UnlockVentPrice4");
+        unlockVentPrice_0 = RemoteSettings.GetInt("UnlockVentPrice0", unlockVentPrice_0);
+        unlockVentPrice_1 = RemoteSettings.GetInt("UnlockVentPrice1", unlockVentPrice_1);
+        unlockVentPrice_2 = RemoteSettings.GetInt("UnlockVentPrice2", unlockVentPrice_2);
+        unlockVentPrice_3 = RemoteSettings.GetInt("UnlockVentPrice3", unlockVentPrice_3);
+        unlockVentPrice_4 = RemoteSettings.GetInt("UnlockVentPrice4", unlockVentPrice_4);
 
-        unlockCondPrice_0 = RemoteSettings.GetInt("UnlockCondPrice0");
-        unlockCondPrice_1 = RemoteSettings.GetInt("UnlockCondPrice1");
-        unlockCondPrice_2 = RemoteSettings.GetInt("UnlockCondPrice2");
-        unlockCondPrice_3 = RemoteSettings.GetInt("UnlockCondPrice3");
-        unlockCondPrice_4 = RemoteSettings.GetInt("UnlockCondPrice4");
+        unlockCondPrice_0 = RemoteSettings.GetInt("UnlockCondPrice0", unlockCondPrice_0);
+        unlockCondPrice_1 = RemoteSettings.GetInt("UnlockCondPrice1", unlockCondPrice_1);
+        unlockCondPrice_2 = RemoteSettings.GetInt("UnlockCondPrice2", unlockCondPrice_2);
+        unlockCondPrice_3 = RemoteSettings.GetInt("UnlockCondPrice3", unlockCondPrice_3);
+        unlockCondPrice_4 = RemoteSettings.GetInt("UnlockCondPrice4", unlockCondPrice_4);
 
-        unlockElShieldPrice_0 = RemoteSettings.GetInt("UnlockElShieldPrice0");
-        unlockElShieldPrice_1 = RemoteSettings.GetInt("UnlockElShieldPrice1");
-        unlockElShieldPrice_2 = RemoteSettings.GetInt("UnlockElShieldPrice2");
-        unlockElShieldPrice_3 = RemoteSettings.GetInt("UnlockElShieldPrice3");
-        unlockElShieldPrice_4 = RemoteSettings.GetInt("UnlockElShieldPrice4");
+        unlockElShieldPrice_0 = RemoteSettings.GetInt("UnlockElShieldPrice0", unlockElShieldPrice_0);
+        unlockElShieldPrice_1 = RemoteSettings.GetInt("UnlockElShieldPrice1", unlockElShieldPrice_1);
+        unlockElShieldPrice_2 = RemoteSettings.GetInt("UnlockElShieldPrice2", unlockElShieldPrice_2);
+        unlockElShieldPrice_3 = RemoteSettings.GetInt("UnlockElShieldPrice3", unlockElShieldPrice_3);
+        unlockElShieldPrice_4 = RemoteSettings.GetInt("UnlockElShieldPrice4", unlockElShieldPrice_4);
 
-        unlockLampPrice_0 = RemoteSettings.GetInt("UnlockLampPrice0");
-        unlockLampPrice_1 = RemoteSettings.GetInt("UnlockLampPrice1");
-        unlockLampPrice_2 = RemoteSettings.GetInt("UnlockLampPrice2");
-        unlockLampPrice_3 = RemoteSettings.GetInt("UnlockLampPrice3");
-        unlockLampPrice_4 = RemoteSettings.GetInt("UnlockLampPrice4");
+        unlockLampPrice_0 = RemoteSettings.GetInt("UnlockLampPrice0", unlockLampPrice_0);
+        unlockLampPrice_1 = RemoteSettings.GetInt("UnlockLampPrice1", unlockLampPrice_1);
+        unlockLampPrice_2 = RemoteSettings.GetInt("UnlockLampPrice2", unlockLampPrice_2);
+        unlockLampPrice_3 = RemoteSettings.GetInt("UnlockLampPrice3", unlockLampPrice_3);
+        unlockLampPrice_4 = RemoteSettings.GetInt("UnlockLampPrice4", unlockLampPrice_4);
 
-        unlockPompPrice_0 = RemoteSettings.GetInt("UnlockPompPrice0");
-        unlockPompPrice_1 = RemoteSettings.GetInt("UnlockPompPrice1");
-        unlockPompPrice_2 = RemoteSettings.GetInt("UnlockPompPrice2");
-        unlockPompPrice_3 = RemoteSettings.GetInt("UnlockPompPrice3");
-        unlockPompPrice_4 = RemoteSettings.GetInt("UnlockPompPrice4");
+        unlockPompPrice_0 = RemoteSettings.GetInt("UnlockPompPrice0", unlockPompPrice_0);
+        unlockPompPrice_1 = RemoteSettings.GetInt("UnlockPompPrice1", unlockPompPrice_1);
+        unlockPompPrice_2 = RemoteSettings.GetInt("UnlockPompPrice2", unlockPompPrice_2);
+        unlockPompPrice_3 = RemoteSettings.GetInt("UnlockPompPrice3", unlockPompPrice_3);
+        unlockPompPrice_4 = RemoteSettings.GetInt("UnlockPompPrice4", unlockPompPrice_4);
 
-        weedStashHarvestAmount_SD = RemoteSettings.GetInt("WeedStashHarvestAmount_SD");
-        weedStashHarvestAmount_LS = RemoteSettings.GetInt("WeedStashHarvestAmount_LS");
-        weedStashHarvestAmount_BG = RemoteSettings.GetInt("WeedStashHarvestAmount_BG");
-        weedStashHarvestAmount_Sen = RemoteSettings.GetInt("WeedStashHarvestAmount_Sen");
-        weedStashHarvestAmount_PH = RemoteSettings.GetInt("WeedStashHarvestAmount_PH");
+        weedStashHarvestAmount_SD = RemoteSettings.GetInt("WeedStashHarvestAmount_SD", weedStashHarvestAmount_SD);
+        weedStashHarvestAmount_LS = RemoteSettings.GetInt("WeedStashHarvestAmount_LS", weedStashHarvestAmount_LS);
+        weedStashHarvestAmount_BG = RemoteSettings.GetInt("WeedStashHarvestAmount_BG", weedStashHarvestAmount_BG);
+        weedStashHarvestAmount_Sen = RemoteSettings.GetInt("WeedStashHarvestAmount_Sen", weedStashHarvestAmount_Sen);
+        weedStashHarvestAmount_PH = RemoteSettings.GetInt("WeedStashHarvestAmount_PH", weedStashHarvestAmount_PH);
 
-        weedSellingPrice_SD = RemoteSettings.GetInt("WeedSellingPrice_SD");
-        weedSellingPrice_LS = RemoteSettings.GetInt("WeedSellingPrice_LS");
-        weedSellingPrice_BG = RemoteSettings.GetInt("WeedSellingPrice_BG");
-        weedSellingPrice_Sen = RemoteSettings.GetInt("WeedSellingPrice_Sen");
-        weedSellingPrice_PH = RemoteSettings.GetInt("WeedSellingPrice_PH");
+        weedSellingPrice_SD = RemoteSettings.GetInt("WeedSellingPrice_SD", weedSellingPrice_SD);
+        weedSellingPrice_LS = RemoteSettings.GetInt("WeedSellingPrice_LS", weedSellingPrice_LS);
+        weedSellingPrice_BG = RemoteSettings.GetInt("WeedSellingPrice_BG", weedSellingPrice_BG);
+        weedSellingPrice_Sen = RemoteSettings.GetInt("WeedSellingPrice_Sen", weedSellingPrice_Sen);
+        weedSellingPrice_PH = RemoteSettings.GetInt("WeedSellingPrice_PH", weedSellingPrice_PH);
 
-        p_start_reputation = RemoteSettings.GetInt("p_start_reputation");
-        c_start_reputation = RemoteSettings.GetInt("c_start_reputation");
-        p_max_reputation = RemoteSettings.GetInt("p_max_reputation");
-        c_max_reputation = RemoteSettings.GetInt("c_max_reputation");
-        p_customer_leave_price = RemoteSettings.GetInt("p_customer_leave_price");
-        p_customer_leave_door = RemoteSettings.GetInt("p_customer_leave_door");
-        p_customer_leave_user = RemoteSettings.GetInt("p_customer_leave_user");
-        p_customer_leave_weed = RemoteSettings.GetInt("p_customer_leave_weed");
-        p_customer_high_price = RemoteSettings.GetInt("p_customer_high_price");
-        p_customer_standart_price = RemoteSettings.GetInt("p_customer_standart_price");
-        p_customer_low_price = RemoteSettings.GetInt("p_customer_low_price");
-        c_customer_leave_price = RemoteSettings.GetInt("c_customer_leave_price");
-        c_customer_leave_user = RemoteSettings.GetInt("c_customer_leave_user");
-        c_customer_high_price = RemoteSettings.GetInt("c_customer_high_price");
-        c_customer_standart_price = RemoteSettings.GetInt("c_customer_standart_price");
-        c_customer_low_price = RemoteSettings.GetInt("c_customer_low_price");
-        p_next_customer_access = RemoteSettings.GetInt("p_next_customer_access");
+        p_start_reputation = RemoteSettings.GetInt("p_start_reputation", p_start_reputation);
+        c_start_reputation = RemoteSettings.GetInt("c_start_reputation", c_start_reputation);
+        p_max_reputation = RemoteSettings.GetInt("p_max_reputation", p_max_reputation);
+        c_max_reputation = RemoteSettings.GetInt("c_max_reputation", c_max_reputation);
+        p_customer_leave_price = RemoteSettings.GetInt("p_customer_leave_price", p_customer_leave_price);
+        p_customer_leave_door = RemoteSettings.GetInt("p_customer_leave_door", p_customer_leave_door);
+        p_customer_leave_user = RemoteSettings.GetInt("p_customer_leave_user", p_customer_leave_user);
+        p_customer_leave_weed = RemoteSettings.GetInt("p_customer_leave_weed", p_customer_leave_weed);
+        p_customer_high_price = RemoteSettings.GetInt("p_customer_high_price", p_customer_high_price);
+        p_customer_standart_price = RemoteSettings.GetInt("p_customer_standart_price", p_customer_standart_price);
+        p_customer_low_price = RemoteSettings.GetInt("p_customer_low_price", p_customer_low_price);
+        c_customer_leave_price = RemoteSettings.GetInt("c_customer_leave_price", c_customer_leave_price);
+        c_customer_leave_user = RemoteSettings.GetInt("c_customer_leave_user", c_customer_leave_user);
+        c_customer_high_price = RemoteSettings.GetInt("c_customer_high_price", c_customer_high_price);
+        c_customer_standart_price = RemoteSettings.GetInt("c_customer_standart_price", c_customer_standart_price);
+        c_customer_low_price = RemoteSettings.GetInt("c_customer_low_price", c_customer_low_price);
+        p_next_customer_access = RemoteSettings.GetInt("p_next_customer_access", p_next_customer_access);
 
-        smell_SD = RemoteSettings.GetInt("smell_SD");
-        smell_LS = RemoteSettings.GetInt("smell_LS");
-        smell_BG = RemoteSettings.GetInt("smell_BG");
-        smell_SEN = RemoteSettings.GetInt("smell_SEN");
-        smell_PH = RemoteSettings.GetInt("smell_PH");
+        smell_SD = RemoteSettings.GetInt("smell_SD", smell_SD);
+        smell_LS = RemoteSettings.GetInt("smell_LS", smell_LS);
+        smell_BG = RemoteSettings.GetInt("smell_BG", smell_BG);
+        smell_SEN = RemoteSettings.GetInt("smell_SEN", smell_SEN);
+        smell_PH = RemoteSettings.GetInt("smell_PH", smell_PH);
 
-        smellCommonFert_SD = RemoteSettings.GetInt("smellCommonFert_SD");
-        smellCommonFert_LS = RemoteSettings.GetInt("smellCommonFert_LS");
-        smellCommonFert_BG = RemoteSettings.GetInt("smellCommonFert_BG");
-        smellCommonFert_SEN = RemoteSettings.GetInt("smellCommonFert_SEN");
-        smellCommonFert_PH = RemoteSettings.GetInt("smellCommonFert_PH");
+        smellCommonFert_SD = RemoteSettings.GetInt("smellCommonFert_SD", smellCommonFert_SD);
+        smellCommonFert_LS = RemoteSettings.GetInt("smellCommonFert_LS", smellCommonFert_LS);
+        smellCommonFert_BG = RemoteSettings.GetInt("smellCommonFert_BG", smellCommonFert_BG);
+        smellCommonFert_SEN = RemoteSettings.GetInt("smellCommonFert_SEN", smellCommonFert_SEN);
+        smellCommonFert_PH = RemoteSettings.GetInt("smellCommonFert_PH", smellCommonFert_PH);
 
-        smellFert_SD = RemoteSettings.GetInt("smellFert_SD");
-        smellFert_LS = RemoteSettings.GetInt("smellFert_LS");
-        smellFert_BG = RemoteSettings.GetInt("smellFert_BG");
-        smellFert_SEN = RemoteSettings.GetInt("smellFert_SEN");
-        smellFert_PH = RemoteSettings.GetInt("smellFert_PH");
+        smellFert_SD = RemoteSettings.GetInt("smellFert_SD", smellFert_SD);
+        smellFert_LS = RemoteSettings.GetInt("smellFert_LS", smellFert_LS);
+        smellFert_BG = RemoteSettings.GetInt("smellFert_BG", smellFert_BG);
+        smellFert_SEN = RemoteSettings.GetInt("smellFert_SEN", smellFert_SEN);
+        smellFert_PH = RemoteSettings.GetInt("smellFert_PH", smellFert_PH);
 
     }
 
